@@ -1,0 +1,31 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public static class MasterMindUtility  {
+
+	public const int passwordLength=4;
+
+
+	/// <summary>
+	/// Returns numbersRequired distinct values from startingNumber up to startingNumber +
+	/// totalNumbersIntailaize - 1, drawn without replacement. numbersRequired must not exceed the
+	/// total. (0,6,4) gives four distinct values in 0..5.
+	/// </summary>
+	public static List<int> GenrateTheRandomList(int startingNumber,int totalNumbersIntailaize,int numbersRequired){//(0,6,4)
+		List<int> initalaizeList = new List<int> ();
+		List<int> answerList = new List<int> ();
+		for (int i = 0; i < totalNumbersIntailaize; i++) {
+			initalaizeList.Add (startingNumber);
+			startingNumber++;
+		}
+
+		for (int i = 0; i < numbersRequired; i++) {
+
+			// The int overload of Random.Range excludes its upper bound.
+			int n=Random.Range (0, initalaizeList.Count);
+			answerList.Add (initalaizeList [n]);
+			initalaizeList.RemoveAt (n);
+		}
+		return answerList;
+	}
+}
