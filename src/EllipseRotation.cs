@@ -1,0 +1,34 @@
+using UnityEngine;
+
+/// <summary>
+/// Moves the object round an ellipse about its centre.
+/// </summary>
+public class EllipseRotation : MonoBehaviour
+{
+    public float radiusX = 1f;
+    public float radiusY = 0.5f;
+    public float speed = 2f; // radians per second
+
+    private Vector3 center;
+    private bool hasCenter;
+    private float angle;
+
+    void Start()
+    {
+        if (!hasCenter) SetEllipseCenter();
+    }
+
+    // The current position becomes the centre.
+    public void SetEllipseCenter()
+    {
+        center = transform.position;
+        angle = 0f;
+        hasCenter = true;
+    }
+
+    void Update()
+    {
+        angle += speed * Time.deltaTime;
+        transform.position = center + new Vector3(Mathf.Cos(angle) * radiusX, Mathf.Sin(angle) * radiusY, 0f);
+    }
+}

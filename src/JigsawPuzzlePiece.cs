@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Marks a jigsaw piece; SpriteWorldBounds reads its SpriteRenderer.
+/// </summary>
+public class JigsawPuzzlePiece : MonoBehaviour
+{
+}

@@ -1,0 +1,13 @@
+// Stand-in for HutongGames.PlayMaker.FsmEventTarget (PlayMaker): where Fsm.Event sends an event.
+namespace HutongGames.PlayMaker
+{
+    [System.Serializable]
+    public class FsmEventTarget
+    {
+        public enum EventTarget { Self, GameObject, FSMComponent, BroadcastAll }
+
+        public EventTarget target;
+        public FsmOwnerDefault gameObject = new FsmOwnerDefault();
+        public PlayMakerFSM fsmComponent;
+    }
+}

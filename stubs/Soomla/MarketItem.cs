@@ -1,0 +1,21 @@
+// Stand-in for Soomla.Store.MarketItem (Soomla Store): a market product. No market answers here, so the
+// market's price, currency, title and description stay empty.
+namespace Soomla.Store
+{
+    public class MarketItem
+    {
+        public string ProductId;
+        public double Price;
+        public string MarketPriceAndCurrency = "";
+        public string MarketCurrencyCode = "";
+        public long MarketPriceMicros;
+        public string MarketTitle = "";
+        public string MarketDescription = "";
+
+        public MarketItem(string productId, double price)
+        {
+            ProductId = productId;
+            Price = price;
+        }
+    }
+}

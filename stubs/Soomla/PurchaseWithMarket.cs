@@ -1,0 +1,15 @@
+// Stand-in for Soomla.Store.PurchaseWithMarket (Soomla Store): paid with money through the market.
+namespace Soomla.Store
+{
+    public class PurchaseWithMarket : PurchaseType
+    {
+        public MarketItem MarketItem;
+
+        public PurchaseWithMarket(string productId, double price) : this(new MarketItem(productId, price)) { }
+
+        public PurchaseWithMarket(MarketItem marketItem)
+        {
+            MarketItem = marketItem;
+        }
+    }
+}

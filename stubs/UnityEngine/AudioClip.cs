@@ -1,0 +1,9 @@
+// Stand-in for UnityEngine.AudioClip (Unity engine): a named sound with no samples.
+namespace UnityEngine
+{
+    public class AudioClip : Object
+    {
+        public AudioClip() : this("AudioClip") { }
+        public AudioClip(string name) { this.name = name; }
+    }
+}

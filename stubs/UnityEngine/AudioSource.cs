@@ -1,0 +1,38 @@
+// Stand-in for UnityEngine.AudioSource (Unity engine): nothing is heard; every clip played (by Play or
+// PlayClipAtPoint) is appended to `played` and logged.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class AudioSource : Behaviour
+    {
+        public static readonly List<AudioClip> played = new List<AudioClip>();
+
+        public AudioClip clip;
+        public float volume = 1f;
+        bool playing;
+
+        public bool isPlaying => playing;
+
+        public void Play()
+        {
+            playing = clip != null;
+            if (playing) Record(clip, volume);
+        }
+
+        public void Stop() => playing = false;
+
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume = 1f)
+        {
+            if (clip != null) Record(clip, volume);
+        }
+
+        static void Record(AudioClip clip, float volume)
+        {
+            played.Add(clip);
+            Debug.Log("Audio played: " + clip.name + " (volume " + volume + ")");
+        }
+
+        internal static void ResetState() => played.Clear();
+    }
+}

@@ -1,0 +1,27 @@
+// Stand-in for UnityEngine.Behaviour (Unity engine): a component that can be enabled and disabled.
+namespace UnityEngine
+{
+    public class Behaviour : Component
+    {
+        bool isEnabled = true;
+
+        public bool enabled
+        {
+            get => isEnabled;
+            set
+            {
+                if (isEnabled == value) return;
+                isEnabled = value;
+                if (this is MonoBehaviour mb && owner != null && owner.running && !destroyed)
+                {
+                    if (value) { mb.AwakeIfNeeded(); mb.CallLifetime("OnEnable"); }
+                    else if (mb.awoken) mb.CallLifetime("OnDisable");
+                }
+            }
+        }
+
+        internal void SetEnabledSilently(bool value) => isEnabled = value;
+
+        public bool isActiveAndEnabled => isEnabled && owner != null && owner.activeInHierarchy && !destroyed;
+    }
+}

@@ -1,0 +1,262 @@
+// Stand-in for UnityEngine.GameObject (Unity engine): components, activity, tags, messages and the scene's object list.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public sealed class GameObject : Object
+    {
+        // Every live GameObject, in creation order; the scene is the ones whose root is not an asset.
+        internal static readonly List<GameObject> all = new List<GameObject>();
+
+        internal readonly List<Component> components = new List<Component>();
+        internal bool isAsset;            // a registered resource (prefab): not in the scene
+        internal bool dontDestroyOnLoad;
+        internal bool running;            // active in the hierarchy and in the scene: gets the lifetime calls
+        bool active = true;
+        string objectTag = "Untagged";
+
+        public GameObject() : this("New Game Object") { }
+
+        public GameObject(string name) : this(name, false)
+        {
+            RefreshActive();
+        }
+
+        public GameObject(string name, params Type[] components) : this(name)
+        {
+            foreach (Type t in components) AddComponent(t);
+        }
+
+        // An object that is not yet in the scene (a clone being built, or a prefab made by the host).
+        internal GameObject(string name, bool asAsset)
+        {
+            this.name = name;
+            isAsset = asAsset;
+            Attach(new Transform());
+            all.Add(this);
+        }
+
+        /// <summary>Live GameObjects of the scene (active or not), not prefabs or destroyed ones.</summary>
+        internal static List<GameObject> AllSceneObjects => all.Where(g => g.inScene).ToList();
+
+        /// <summary>Components of type T on live scene objects (active or not).</summary>
+        internal static List<T> SceneComponents<T>() where T : class
+            => AllSceneObjects.SelectMany(g => g.components).OfType<T>().ToList();
+
+        internal bool inScene => !destroyed && !transform.root.gameObject.isAsset;
+
+        public Transform transform { get; private set; }
+        public GameObject gameObject => this;
+        public int layer { get; set; }
+        public string tag { get => objectTag; set => objectTag = value; }
+        public bool CompareTag(string tag) => objectTag == tag;
+
+        public bool activeSelf => active;
+        public bool activeInHierarchy => !destroyed && active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+
+        public void SetActive(bool value)
+        {
+            if (active == value) return;
+            active = value;
+            RefreshActive();
+        }
+
+        internal void SetActiveSilently(bool value) => active = value;
+
+        // Brings `running` of this object and its children up to date, with Awake/OnEnable/OnDisable.
+        internal void RefreshActive()
+        {
+            if (destroyed) return;
+            bool now = activeInHierarchy && inScene;
+            if (now != running)
+            {
+                running = now;
+                foreach (var mb in components.OfType<MonoBehaviour>().ToList())
+                {
+                    if (mb.destroyed) continue;
+                    if (running)
+                    {
+                        mb.AwakeIfNeeded();
+                        if (mb.enabled && running && !mb.destroyed) mb.CallLifetime("OnEnable");
+                    }
+                    else if (mb.enabled && mb.awoken) mb.CallLifetime("OnDisable");
+                }
+            }
+            foreach (Transform child in transform.children.ToList()) child.gameObject.RefreshActive();
+        }
+
+        // ---- Components ----
+
+        internal void Attach(Component c)
+        {
+            c.owner = this;
+            if (c is Transform t) { transform = t; components.Insert(0, t); }
+            else components.Add(c);
+        }
+
+        public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
+
+        public Component AddComponent(Type type)
+        {
+            if (type == typeof(Transform)) return transform;
+            if (type == typeof(RectTransform)) return ToRectTransform();
+            foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
+                foreach (Type need in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
+                    if (need != null && !need.IsAbstract && GetComponent(need) == null) AddComponent(need);
+            var c = (Component)Activator.CreateInstance(type, true);
+            Attach(c);
+            if (c is MonoBehaviour mb && running)
+            {
+                mb.AwakeIfNeeded();
+                if (mb.enabled && running && !mb.destroyed) mb.CallLifetime("OnEnable");
+            }
+            return c;
+        }
+
+        // Swaps the plain Transform for a RectTransform (as Unity does for UI objects), keeping place and children.
+        RectTransform ToRectTransform()
+        {
+            if (transform is RectTransform existing) return existing;
+            Transform old = transform;
+            var rt = new RectTransform();
+            rt.owner = this;
+            rt.TakeOver(old);
+            components[0] = rt;
+            transform = rt;
+            old.destroyed = true;
+            return rt;
+        }
+
+        internal void DestroyComponent(Component c)
+        {
+            if (c is MonoBehaviour mb && mb.awoken)
+            {
+                if (mb.enabled && running) mb.CallLifetime("OnDisable");
+                mb.CallLifetime("OnDestroy");
+            }
+            components.Remove(c);
+            c.destroyed = true;
+        }
+
+        // Destroys this object and its children (OnDisable, then OnDestroy), and detaches it.
+        internal void DestroyTree()
+        {
+            if (destroyed) return;
+            foreach (Transform child in transform.children.ToList()) child.gameObject.DestroyTree();
+            foreach (var mb in components.OfType<MonoBehaviour>().ToList())
+                if (mb.awoken)
+                {
+                    if (mb.enabled && running) mb.CallLifetime("OnDisable");
+                    mb.CallLifetime("OnDestroy");
+                }
+            running = false;
+            transform.DetachSilently();
+            foreach (Component c in components) c.destroyed = true;
+            destroyed = true;
+            all.Remove(this);
+        }
+
+        public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
+        public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
+        public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type);
+        public T[] GetComponents<T>() => components.OfType<T>().ToArray();
+        public Component[] GetComponents(Type type) => components.Where(type.IsInstanceOfType).ToArray();
+
+        // Depth first, this object first; inactive objects are skipped unless includeInactive.
+        internal IEnumerable<GameObject> Descendants(bool includeInactive)
+        {
+            if (!includeInactive && !activeInHierarchy) yield break;
+            yield return this;
+            foreach (Transform child in transform.children.ToList())
+                foreach (GameObject g in child.gameObject.Descendants(includeInactive)) yield return g;
+        }
+
+        public T GetComponentInChildren<T>() => GetComponentInChildren<T>(false);
+        public T GetComponentInChildren<T>(bool includeInactive)
+            => Descendants(includeInactive).SelectMany(g => g.components).OfType<T>().FirstOrDefault();
+        public Component GetComponentInChildren(Type type, bool includeInactive = false)
+            => Descendants(includeInactive).SelectMany(g => g.components).FirstOrDefault(type.IsInstanceOfType);
+        public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
+        public T[] GetComponentsInChildren<T>(bool includeInactive)
+            => Descendants(includeInactive).SelectMany(g => g.components).OfType<T>().ToArray();
+        public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
+            => Descendants(includeInactive).SelectMany(g => g.components).Where(type.IsInstanceOfType).ToArray();
+
+        public T GetComponentInParent<T>()
+        {
+            for (Transform t = transform; t != null; t = t.parent)
+                if (t.gameObject.activeInHierarchy && t.gameObject.GetComponent<T>() is T found) return found;
+            return default;
+        }
+
+        // ---- Messages ----
+
+        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            if (!Deliver(methodName, value) && options == SendMessageOptions.RequireReceiver)
+                Debug.LogError("SendMessage " + methodName + " has no receiver!");
+        }
+
+        public void SendMessage(string methodName, SendMessageOptions options) => SendMessage(methodName, null, options);
+
+        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            bool any = false;
+            for (Transform t = transform; t != null; t = t.parent) any |= t.gameObject.Deliver(methodName, value);
+            if (!any && options == SendMessageOptions.RequireReceiver)
+                Debug.LogError("SendMessage " + methodName + " has no receiver!");
+        }
+
+        public void SendMessageUpwards(string methodName, SendMessageOptions options) => SendMessageUpwards(methodName, null, options);
+
+        public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            bool any = false;
+            foreach (GameObject g in Descendants(false).ToList()) any |= g.Deliver(methodName, parameter);
+            if (!any && options == SendMessageOptions.RequireReceiver)
+                Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
+        }
+
+        public void BroadcastMessage(string methodName, SendMessageOptions options) => BroadcastMessage(methodName, null, options);
+
+        // Calls the method of that name on every MonoBehaviour here; true when one had it.
+        internal bool Deliver(string methodName, object value)
+        {
+            bool any = false;
+            foreach (var mb in components.OfType<MonoBehaviour>().ToList())
+            {
+                if (mb.destroyed) continue;
+                MethodInfo m = Host.FindMethod(mb.GetType(), methodName, value);
+                if (m == null) continue;
+                any = true;
+                Host.Call(mb, m, value);
+            }
+            return any;
+        }
+
+        // ---- Finding ----
+
+        // By name, or by a path "Parent/Child" (a leading '/' means from a root); active objects only.
+        public static GameObject Find(string name)
+        {
+            string[] parts = name.TrimStart('/').Split('/');
+            foreach (GameObject g in AllSceneObjects)
+            {
+                if (!g.activeInHierarchy || g.name != parts[parts.Length - 1]) continue;
+                Transform t = g.transform;
+                int i = parts.Length - 1;
+                while (i > 0 && t.parent != null && t.parent.name == parts[i - 1]) { t = t.parent; i--; }
+                if (i == 0 && (!name.StartsWith("/") || t.parent == null)) return g;
+            }
+            return null;
+        }
+
+        public static GameObject FindGameObjectWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
+        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
+        public static GameObject[] FindGameObjectsWithTag(string tag)
+            => AllSceneObjects.Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
+    }
+}

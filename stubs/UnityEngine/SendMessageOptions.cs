@@ -1,0 +1,5 @@
+// Stand-in for UnityEngine.SendMessageOptions (Unity engine): whether a message needs a receiver.
+namespace UnityEngine
+{
+    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+}

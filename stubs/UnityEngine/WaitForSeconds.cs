@@ -1,0 +1,9 @@
+// Stand-in for UnityEngine.WaitForSeconds (Unity engine): resumes a coroutine after that much game time.
+namespace UnityEngine
+{
+    public sealed class WaitForSeconds : YieldInstruction
+    {
+        internal readonly float seconds;
+        public WaitForSeconds(float seconds) { this.seconds = seconds; }
+    }
+}
