@@ -107,6 +107,7 @@ namespace UnityEngine
                 foreach (Type need in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
                     if (need != null && !need.IsAbstract && GetComponent(need) == null) AddComponent(need);
             var c = (Component)Activator.CreateInstance(type, true);
+            FillSerializedLists(c);
             Attach(c);
             if (c is MonoBehaviour mb && running)
             {
@@ -114,6 +115,20 @@ namespace UnityEngine
                 if (mb.enabled && running && !mb.destroyed) mb.CallLifetime("OnEnable");
             }
             return c;
+        }
+
+        // Unity's serializer never leaves a serialized list or array of a script null: it starts empty.
+        static void FillSerializedLists(Component c)
+        {
+            if (c.GetType().Assembly == typeof(GameObject).Assembly) return;
+            for (Type t = c.GetType(); t != null && t.Assembly != typeof(GameObject).Assembly; t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    bool serialized = f.IsPublic || f.IsDefined(typeof(SerializeField), false);
+                    bool list = (f.FieldType.IsArray && f.FieldType.GetArrayRank() == 1) || (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>));
+                    if (serialized && list && !f.IsNotSerialized && f.GetValue(c) == null)
+                        f.SetValue(c, f.FieldType.IsArray ? Array.CreateInstance(f.FieldType.GetElementType(), 0) : Activator.CreateInstance(f.FieldType));
+                }
         }
 
         // Swaps the plain Transform for a RectTransform (as Unity does for UI objects), keeping place and children.
