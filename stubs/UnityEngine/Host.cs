@@ -29,6 +29,9 @@ namespace UnityEngine
             Time.deltaTime = dt * Time.timeScale;
             timeNow += Time.deltaTime;
             Time.frameCount++;
+            // Scripts start before the frame's physics and input, as Unity runs Start before them.
+            foreach (MonoBehaviour mb in GameObject.all.Where(g => g.running).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList())
+                if (Live(mb) && !mb.started) { mb.started = true; mb.CallLifetime("Start"); }
             BeginFrameInput();
             BeforeUpdate();
 

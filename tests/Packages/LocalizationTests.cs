@@ -26,6 +26,7 @@ public class LocalizationTests
             Assert.Same(flags[i % 8], cycle.languageIcon.sprite);
         }
         Assert.Equal(order, LocalizationManager.GetAllLanguages());
+        Assert.Empty(Host.exceptions);
     }
 
     [Fact]

@@ -35,6 +35,7 @@ public class StoreTests
         Host.Step();
         Assert.Equal("BUY", known.text);
         Assert.Equal("-", unknown.text);
+        Assert.Empty(Host.exceptions);
     }
 
     [Fact]

@@ -34,7 +34,7 @@ public class MoteAndLevelTests
         Assert.Equal(7, PlayerPrefs.GetInt(Constants.numberOfMotes)); // spending waits for a save
 
         Motes.Value = 0; // as the mote text's FSM counts down
-        new SaveMotes().OnEnter();
+        MoteManager.SaveMotes();
         Assert.Equal(0, PlayerPrefs.GetInt(Constants.numberOfMotes));
     }
 
