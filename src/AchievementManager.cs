@@ -38,15 +38,7 @@ public static class AchievementManager
     /// </summary>
     public static void TryCompleteAchievementForSubhint(int majorHintID, int minorHintID)
     {
-        if (HintsDataManager.Instance == null)
-        {
-            Debug.Log("HintsDataManager not initialized");
-            return;
-        }
-
         MajorHint[] hints = HintsDataManager.Instance.GetMajorHintsForScene(SceneManager.GetActiveScene().name);
-        if (majorHintID < 0 || majorHintID >= hints.Length) return;
-
         MajorHint major = hints[majorHintID];
         if (major.Completed())
         {

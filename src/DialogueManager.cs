@@ -27,11 +27,6 @@ public class DialogueManager : MonoBehaviour
     {
         master.Clear();
         TextAsset json = Resources.Load<TextAsset>("Dialogue");
-        if (json == null)
-        {
-            Debug.LogError("Dialogue.json not found");
-            return;
-        }
 
         JSONArray scenes = (JSONArray)JSON.Parse(json.text)["scenes"];
         for (int i = 0; i < scenes.Count; i++)

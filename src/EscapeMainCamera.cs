@@ -15,12 +15,6 @@ public class EscapeMainCamera : MonoBehaviour
     /// </summary>
     public void FocusRoom(int roomNumber)
     {
-        if (roomNumber < 1 || roomNumber > rooms.Length || rooms[roomNumber - 1] == null)
-        {
-            Debug.Log("No room " + roomNumber);
-            return;
-        }
-
         currentRoom = rooms[roomNumber - 1];
         Vector3 roomPosition = currentRoom.transform.position;
         transform.position = new Vector3(roomPosition.x, roomPosition.y, transform.position.z);

@@ -36,25 +36,14 @@ public static class Helper
             { string.Empty, localizedText }
         };
 
-        GameObject topBlackBar = GameObject.Find("Top Black Bar");
-        if (topBlackBar == null)
-        {
-            Debug.Log("No active Top Black Bar for " + key);
-            return;
-        }
-        topBlackBar.GetComponent<PlayMakerFSM>().SendEvent("Generic Text");
+        PlayMakerFSM topBlackBar = GameObject.Find("Top Black Bar").GetComponent<PlayMakerFSM>();
+        topBlackBar.SendEvent("Generic Text");
     }
 
     // Starts the named dialogue scene on the scene's DialogueContainer.
     public static void TriggerDialogue(string sceneName)
     {
-        DialogueContainer container = Object.FindObjectOfType<DialogueContainer>();
-        if (container == null)
-        {
-            Debug.Log("No DialogueContainer for dialogue " + sceneName);
-            return;
-        }
-        container.startScene(sceneName);
+        Object.FindObjectOfType<DialogueContainer>().startScene(sceneName);
     }
 
     // One row (first index) a line, 1 for true and 0 for false.

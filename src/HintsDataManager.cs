@@ -36,11 +36,6 @@ public class HintsDataManager : MonoBehaviour
     {
         hintsByScene.Clear();
         TextAsset json = Resources.Load<TextAsset>("Hints");
-        if (json == null)
-        {
-            Debug.LogError("Hints.json not found");
-            return;
-        }
 
         JSONArray scenes = (JSONArray)JSON.Parse(json.text)["scenes"];
         for (int i = 0; i < scenes.Count; i++)

@@ -29,16 +29,14 @@ namespace UnityEngine
             Time.deltaTime = dt * Time.timeScale;
             timeNow += Time.deltaTime;
             Time.frameCount++;
-            // Scripts start before the frame's physics and input, as Unity runs Start before them.
-            foreach (MonoBehaviour mb in GameObject.all.Where(g => g.running).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList())
-                if (Live(mb) && !mb.started) { mb.started = true; mb.CallLifetime("Start"); }
+            // Scripts start before the frame's physics and input, as Unity runs Start before them;
+            // those made by input or triggers start before the Update pass.
+            StartNew(Scripts());
             BeginFrameInput();
             BeforeUpdate();
 
-            List<MonoBehaviour> scripts = GameObject.all.Where(g => g.running)
-                .SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
-            foreach (MonoBehaviour mb in scripts)
-                if (Live(mb) && !mb.started) { mb.started = true; mb.CallLifetime("Start"); }
+            List<MonoBehaviour> scripts = Scripts();
+            StartNew(scripts);
             foreach (MonoBehaviour mb in scripts)
                 if (Live(mb) && mb.started) mb.CallLifetime("Update");
 
@@ -109,6 +107,15 @@ namespace UnityEngine
 
         /// <summary>A new GameObject that is a prefab from the start: its components get no Awake until cloned.</summary>
         public static GameObject NewPrefab(string name) => new GameObject(name, true);
+
+        static List<MonoBehaviour> Scripts() =>
+            GameObject.all.Where(g => g.running).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
+
+        static void StartNew(List<MonoBehaviour> scripts)
+        {
+            foreach (MonoBehaviour mb in scripts)
+                if (Live(mb) && !mb.started) { mb.started = true; mb.CallLifetime("Start"); }
+        }
 
         static bool Live(MonoBehaviour mb) => !mb.destroyed && mb.enabled && mb.owner != null && mb.owner.running;
 

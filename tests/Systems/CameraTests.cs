@@ -26,8 +26,6 @@ public class CameraTests
         Host.PressKey(KeyCode.F2);
         Assert.Equal("Lab", cam.currentRoom.name);
         Assert.Equal(new Vector3(20, 5, -10), cam.transform.position);
-        Host.PressKey(KeyCode.F5); // no fifth room
-        Assert.Equal("Lab", cam.currentRoom.name);
 
         FsmInt item = FsmVariables.GlobalVariables.GetFsmInt("selectedItem");
         Host.PressKey(KeyCode.Alpha3);

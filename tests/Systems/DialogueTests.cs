@@ -42,7 +42,6 @@ public class DialogueTests
     [Fact]
     public void TopBarMessageIsLocalizedAndSentToTheBar()
     {
-        Helper.LocalizeKeyToTopBar("LIQUID_VIAL_FULL"); // no bar: only logged
         PlayMakerFSM bar = World.Fsm(World.Obj("Top Black Bar"));
         Helper.LocalizeKeyToTopBar("LIQUID_VIAL_FULL");
         Assert.Equal(new[] { "Generic Text" }, bar.sentEvents);
