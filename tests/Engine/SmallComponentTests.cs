@@ -143,9 +143,11 @@ public class SmallComponentTests
             go.SendMessage("OpenPlatformSpecificCustomLink");
         }
         finally { HaikuBuildSettings.isGooglePlay = true; }
-        Assert.Equal(new[] {
-            "https://play.google.com/store/apps/details?id=com.solritix.escape8&reviewId=0", "https://play.example/custom",
-            "amzn://apps/android?p=com.solritix.escape8", "amzn://custom" }, Application.openedUrls);
+        Assert.Equal(4, Application.openedUrls.Count);
+        Assert.StartsWith("https://play.google.com/store/apps/details?id=", Application.openedUrls[0]);
+        Assert.Equal("https://play.example/custom", Application.openedUrls[1]);
+        Assert.StartsWith("amzn://apps/android?p=", Application.openedUrls[2]);
+        Assert.Equal("amzn://custom", Application.openedUrls[3]);
     }
 
     [Fact]

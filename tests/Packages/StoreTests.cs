@@ -31,7 +31,7 @@ public class StoreTests
     {
         Assert.True(SoomlaStore.Initialized && SoomlaStore.IabServiceStarted);
         Assert.Equal(new[] { 10, 30, 50, 100, 300, 5 }, StoreInfo.CurrencyPacks.Select(p => p.CurrencyAmount));
-        TextMeshPro known = Label("escape8.buyhint.3"), unknown = Label("escape8.coins");
+        TextMeshPro known = Label(SoomlaStoreAssets.BUY_STARS_3_ID), unknown = Label("unknown.product");
         Host.Step();
         Assert.Equal("BUY", known.text);
         Assert.Equal("-", unknown.text);
@@ -43,7 +43,7 @@ public class StoreTests
     {
         World.Obj("StoreHandler 2").AddComponent<SoomlaEventHandler>().masterMoteSpawner = spawner;
         Host.Step();
-        StoreEvents.OnItemPurchased(StoreInfo.GetPurchasableItemWithProductId("escape8.buyhint.5"), "");
+        StoreEvents.OnItemPurchased(StoreInfo.GetPurchasableItemWithProductId(SoomlaStoreAssets.BUY_STARS_5_ID), "");
         PlayMakerFSM[] made = Object.FindObjectsOfType<PlayMakerFSM>();
         Assert.Single(made);
         Assert.Equal(5, made[0].FsmVariables.GetFsmInt("motesToSpawn").Value);
