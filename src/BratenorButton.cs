@@ -21,11 +21,7 @@ public class BratenorButton : MonoBehaviour {
 	void OnDisable()
 	{
 		isTouched = false;
-		if(touchOrMouseListener != null)
-		{
-			InputEvent.RemoveListener(touchOrMouseListener);
-			touchOrMouseListener = null;
-		}
+		InputEvent.RemoveListener(touchOrMouseListener);
 	}
 
 	void TouchOrMouseStart(InputHandler handler)
@@ -35,7 +31,7 @@ public class BratenorButton : MonoBehaviour {
 
 	void TouchOrMouseEnd(InputHandler handler)
 	{
-		if(isTouched && enabled && IsUnder((InputHandlerPointer)handler))
+		if(isTouched && IsUnder((InputHandlerPointer)handler))
 		{
 			if(ButtonPressedEvent != null)
 			{

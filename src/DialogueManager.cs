@@ -25,7 +25,6 @@ public class DialogueManager : MonoBehaviour
     // Dialogue.json: { "scenes": [ { "name": ..., "lines": [ { "dialogue": ..., "sprite": ..., ... } ] } ] }
     void LoadDialogue()
     {
-        master.Clear();
         TextAsset json = Resources.Load<TextAsset>("Dialogue");
 
         JSONArray scenes = (JSONArray)JSON.Parse(json.text)["scenes"];
@@ -39,8 +38,7 @@ public class DialogueManager : MonoBehaviour
                 Dictionary<string, object> line = new Dictionary<string, object>();
                 foreach (string key in lineKeys)
                 {
-                    JSONNode value = lines[j][key];
-                    string text = value == null ? null : value.Value;
+                    string text = lines[j][key];
                     if (!string.IsNullOrEmpty(text)) line[key] = text;
                 }
                 sceneLines[j] = line;

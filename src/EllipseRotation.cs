@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Moves the object round an ellipse about its centre.
+/// Moves the object round an ellipse about the centre that SetEllipseCenter takes.
 /// </summary>
 public class EllipseRotation : MonoBehaviour
 {
@@ -10,20 +10,13 @@ public class EllipseRotation : MonoBehaviour
     public float speed = 2f; // radians per second
 
     private Vector3 center;
-    private bool hasCenter;
     private float angle;
-
-    void Start()
-    {
-        if (!hasCenter) SetEllipseCenter();
-    }
 
     // The current position becomes the centre.
     public void SetEllipseCenter()
     {
         center = transform.position;
         angle = 0f;
-        hasCenter = true;
     }
 
     void Update()

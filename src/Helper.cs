@@ -9,20 +9,14 @@ using HutongGames.PlayMaker.Actions;
 /// </summary>
 public static class Helper
 {
-    public static void PlayAudioIfSoundOn(AudioClip clip)
-    {
-        PlayAudioIfSoundOn(clip, 1f);
-    }
-
-    // Sound is on unless the player saved 0 under kSoundPref (1, the default, is on).
-    public static void PlayAudioIfSoundOn(AudioClip clip, float volume)
+    // Sound is on unless the player saved 0 under kSoundPref (1, the default, is on). A puzzle's
+    // clip may be left unset: Unity's PlayClipAtPoint fails on null, so nothing is played.
+    public static void PlayAudioIfSoundOn(AudioClip clip, float volume = 1f)
     {
         if (clip == null) return;
         if (PlayerPrefs.GetInt(Constants.kSoundPref, 1) == 0) return;
 
-        Camera cam = Camera.main;
-        Vector3 at = cam != null ? cam.transform.position : Vector3.zero;
-        AudioSource.PlayClipAtPoint(clip, at, volume);
+        AudioSource.PlayClipAtPoint(clip, Camera.main.transform.position, volume);
     }
 
     /// <summary>

@@ -26,7 +26,7 @@ public class HintsDataManager : MonoBehaviour
     public MajorHint[] GetMajorHintsForScene(string sceneName)
     {
         MajorHint[] hints;
-        if (sceneName != null && hintsByScene.TryGetValue(sceneName, out hints)) return hints;
+        if (hintsByScene.TryGetValue(sceneName, out hints)) return hints;
         return new MajorHint[0];
     }
 
@@ -34,7 +34,6 @@ public class HintsDataManager : MonoBehaviour
     //   "lines": [ { "key": "HINTLINE_n", "cost": n } ] } ] } ] }
     void LoadHints()
     {
-        hintsByScene.Clear();
         TextAsset json = Resources.Load<TextAsset>("Hints");
 
         JSONArray scenes = (JSONArray)JSON.Parse(json.text)["scenes"];

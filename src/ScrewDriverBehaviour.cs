@@ -68,8 +68,7 @@ public class ScrewDriverBehaviour : MonoBehaviour {
 
 	public void AddOverLappingCollider(ReferenceColliderBehaviour otherCollider)
 	{
-		if (!overlappingColliders.Contains(otherCollider))
-			overlappingColliders.Add(otherCollider);
+		overlappingColliders.Add(otherCollider);
 	}
 
 	public void RemovedOverLappingCollider(ReferenceColliderBehaviour otherCollider)

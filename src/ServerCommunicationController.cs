@@ -17,8 +17,7 @@ public class ServerCommunicationController : MonoBehaviour
     IEnumerator SendGameComplete()
     {
         string playerName = PlayerPrefs.GetString(Constants.kPlayerNameKey);
-        string separator = serverUrl.Contains("?") ? "&" : "?";
-        WWW www = new WWW(serverUrl + separator + "name=" + System.Uri.EscapeDataString(playerName));
+        WWW www = new WWW(serverUrl + "?name=" + System.Uri.EscapeDataString(playerName));
         yield return www;
 
         if (www.error == null)

@@ -11,11 +11,9 @@ public class TileBlock : MonoBehaviour {
 	public int Row { get; set; }
 	public int Column { get; set; }
 
-	private TileBlockState state = TileBlockState.kEmpty;
 	// The state it was loaded with; a train standing on it does not change this.
 	private TileBlockState loadedState = TileBlockState.kEmpty;
-	private List<TrainBlock> occupants;
-	private float blockSize = 1f;
+	private List<TrainBlock> occupants = new List<TrainBlock>();
 
 	public bool IsStartTile {
 		get { return loadedState == TileBlockState.kStart; }
@@ -25,15 +23,15 @@ public class TileBlock : MonoBehaviour {
 		get { return loadedState == TileBlockState.kFinish; }
 	}
 
+	// kOccupied while train blocks stand on it, otherwise the loaded state.
 	public TileBlockState GetState()
 	{
-		return state;
+		return occupants.Count > 0 ? TileBlockState.kOccupied : loadedState;
 	}
 
 	// The loader's call. Trains standing on the tile use Occupy and Vacate instead.
 	public void SetState(TileBlockState newState)
 	{
-		state = newState;
 		loadedState = newState;
 	}
 
@@ -43,16 +41,16 @@ public class TileBlock : MonoBehaviour {
 	/// </summary>
 	public TrainBlockType GetOccupiedState()
 	{
-		if(Occupants().Count == 1)
+		if(occupants.Count == 1)
 		{
 			return occupants[0].type;
 		}
 		return TrainBlockType.kNormal;
 	}
 
+	// The tile's scale, set by the loader, already gives its size.
 	public void SetBlockSize(float size)
 	{
-		blockSize = size;
 	}
 
 	/// <summary>
@@ -61,11 +59,7 @@ public class TileBlock : MonoBehaviour {
 	public void UpdateState()
 	{
 		SpriteRenderer sprite = GetComponent<SpriteRenderer>();
-		if(sprite == null)
-		{
-			return;
-		}
-		switch(state)
+		switch(GetState())
 		{
 		case TileBlockState.kOccupied:
 			sprite.color = Color.gray;
@@ -84,29 +78,14 @@ public class TileBlock : MonoBehaviour {
 
 	public void Occupy(TrainBlock block)
 	{
-		Occupants().Add(block);
-		state = TileBlockState.kOccupied;
+		occupants.Add(block);
 		UpdateState();
 	}
 
 	public void Vacate(TrainBlock block)
 	{
-		Occupants().Remove(block);
-		if(occupants.Count == 0)
-		{
-			state = loadedState;
-		}
+		occupants.Remove(block);
 		UpdateState();
-	}
-
-	// Made on first use, so a clone never shares its prefab's list.
-	List<TrainBlock> Occupants()
-	{
-		if(occupants == null)
-		{
-			occupants = new List<TrainBlock>();
-		}
-		return occupants;
 	}
 
 	void OnTriggerEnter2D(Collider2D other)

@@ -28,7 +28,7 @@ public class Train : MonoBehaviour {
 
 	[SerializeField]
 	private TrainDirection direction = TrainDirection.kTrainDirection_Horizontal;
-	private List<TrainBlock> blocks;
+	private List<TrainBlock> blocks = new List<TrainBlock>();
 	private bool isInventoryTrain;
 	private bool isPlaced;
 	private bool optionsPanelOpen;
@@ -44,10 +44,7 @@ public class Train : MonoBehaviour {
 
 	void Awake()
 	{
-		if(TrainPuzzleController.instance != null)
-		{
-			TrainPuzzleController.instance.RegisterTrain(this);
-		}
+		TrainPuzzleController.instance.RegisterTrain(this);
 	}
 
 	void Start()
@@ -66,19 +63,12 @@ public class Train : MonoBehaviour {
 	{
 		isTouched = false;
 		isDragging = false;
-		if(touchOrMouseListener != null)
-		{
-			InputEvent.RemoveListener(touchOrMouseListener);
-			touchOrMouseListener = null;
-		}
+		InputEvent.RemoveListener(touchOrMouseListener);
 	}
 
 	void OnDestroy()
 	{
-		if(TrainPuzzleController.instance != null)
-		{
-			TrainPuzzleController.instance.UnRegisterTrain(this);
-		}
+		TrainPuzzleController.instance.UnRegisterTrain(this);
 	}
 
 	void Update()
@@ -104,7 +94,7 @@ public class Train : MonoBehaviour {
 
 	public int GetBlockCountForJson()
 	{
-		return Blocks().Count;
+		return blocks.Count;
 	}
 
 	/// <summary>
@@ -125,9 +115,7 @@ public class Train : MonoBehaviour {
 		if(scalingParent == null)
 		{
 			scalingParent = new GameObject("ScalingParent").transform;
-			scalingParent.SetParent(transform);
-			scalingParent.localPosition = Vector3.zero;
-			scalingParent.localScale = Vector3.one;
+			scalingParent.SetParent(transform, false);
 		}
 		GameObject blockObj = new GameObject("TrainBlock");
 		blockObj.transform.SetParent(scalingParent);
@@ -135,7 +123,7 @@ public class Train : MonoBehaviour {
 		// A little smaller than a tile, so a block resting on a tile overlaps only that one.
 		BoxCollider2D box = blockObj.AddComponent<BoxCollider2D>();
 		box.size = new Vector2(0.8f, 0.8f);
-		Blocks().Add(blockObj.AddComponent<TrainBlock>());
+		blocks.Add(blockObj.AddComponent<TrainBlock>());
 	}
 
 	/// <summary>
@@ -144,17 +132,16 @@ public class Train : MonoBehaviour {
 	/// </summary>
 	public void AdjustBlocks()
 	{
-		List<TrainBlock> list = Blocks();
-		for(int i = 0; i < list.Count; ++i)
+		for(int i = 0; i < blocks.Count; ++i)
 		{
 			float behind = -i * kBlockLength;
-			list[i].transform.localPosition = direction == TrainDirection.kTrainDirection_Horizontal ? new Vector3(behind, 0, 0) : new Vector3(0, behind, 0);
-			list[i].type = TrainBlockType.kNormal;
+			blocks[i].transform.localPosition = direction == TrainDirection.kTrainDirection_Horizontal ? new Vector3(behind, 0, 0) : new Vector3(0, behind, 0);
+			blocks[i].type = TrainBlockType.kNormal;
 		}
-		if(list.Count > 0)
+		if(blocks.Count > 0)
 		{
-			head = list[0];
-			tail = list[list.Count - 1];
+			head = blocks[0];
+			tail = blocks[blocks.Count - 1];
 			tail.type = TrainBlockType.kTail;
 			head.type = TrainBlockType.kHead;
 		}
@@ -167,7 +154,7 @@ public class Train : MonoBehaviour {
 	{
 		if(isPlaced)
 		{
-			foreach(TrainBlock block in Blocks())
+			foreach(TrainBlock block in blocks)
 			{
 				block.GetSnapBlock().Vacate(block);
 			}
@@ -186,13 +173,13 @@ public class Train : MonoBehaviour {
 
 	void TouchOrMouseStart(InputHandler handler)
 	{
-		if(!enabled || !gameObject.activeInHierarchy || dropPending)
+		if(dropPending)
 		{
 			return;
 		}
 		Vector3 wp = WorldPoint(handler);
 		Collider2D hit = Physics2D.OverlapPoint(new Vector2(wp.x, wp.y));
-		foreach(TrainBlock block in Blocks())
+		foreach(TrainBlock block in blocks)
 		{
 			if(block.GetComponent<Collider2D>() == hit)
 			{
@@ -262,20 +249,17 @@ public class Train : MonoBehaviour {
 	void Drop()
 	{
 		UpdateBlockStates();
-		// The head first: the other blocks keep stale states while the head cannot snap.
-		bool canSnap = head != null && head.GetCanSnap();
-		foreach(TrainBlock block in Blocks())
+		foreach(TrainBlock block in blocks)
 		{
-			canSnap = canSnap && block.GetCanSnap();
-		}
-		if(!canSnap)
-		{
-			ResetToOriginalState();
-			return;
+			if(!block.GetCanSnap())
+			{
+				ResetToOriginalState();
+				return;
+			}
 		}
 		Vector2 snap = head.GetSnapDistance();
 		transform.position += new Vector3(snap.x, snap.y, 0);
-		foreach(TrainBlock block in Blocks())
+		foreach(TrainBlock block in blocks)
 		{
 			block.GetSnapBlock().Occupy(block);
 		}
@@ -289,10 +273,9 @@ public class Train : MonoBehaviour {
 
 	void UpdateBlockStates()
 	{
-		List<TrainBlock> list = Blocks();
-		for(int i = 0; i < list.Count; ++i)
+		for(int i = 0; i < blocks.Count; ++i)
 		{
-			list[i].UpdateState(head, i, direction);
+			blocks[i].UpdateState(head, i, direction);
 		}
 	}
 
@@ -308,15 +291,5 @@ public class Train : MonoBehaviour {
 	Vector3 WorldPoint(InputHandler handler)
 	{
 		return Camera.main.ScreenToWorldPoint(((InputHandlerPointer)handler).currentPosition);
-	}
-
-	// Made on first use, so a clone never shares its prefab's list.
-	List<TrainBlock> Blocks()
-	{
-		if(blocks == null)
-		{
-			blocks = new List<TrainBlock>();
-		}
-		return blocks;
 	}
 }

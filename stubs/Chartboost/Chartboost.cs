@@ -4,7 +4,5 @@ namespace ChartboostSDK
     public static class Chartboost
     {
         public static bool isImpressionVisible() => false;
-
-        internal static void ResetState() { }
     }
 }

@@ -5,16 +5,13 @@ using UnityEngine;
 public class GFRectGrid : MonoBehaviour
 {
     public Vector3 spacing = Vector3.one;
-    public Vector3 renderFrom = Vector3.zero;
     public Vector3 renderTo = Vector3.one;
 
     // Grid coordinates: whole numbers are grid lines, cell centres are at .5. The grid's rotation
     // and scale are not used.
     public Vector3 GridToWorld(Vector3 gridPoint)
     {
-        Vector3 origin = transform.position;
-        return new Vector3(origin.x + gridPoint.x * spacing.x, origin.y + gridPoint.y * spacing.y,
-            origin.z + gridPoint.z * spacing.z);
+        return transform.position + Vector3.Scale(gridPoint, spacing);
     }
 
     public Vector3 WorldToGrid(Vector3 worldPoint)

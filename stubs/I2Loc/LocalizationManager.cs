@@ -73,7 +73,7 @@ namespace I2.Loc
             for (int r = 1; r < rows.Count; r++)
             {
                 List<string> row = rows[r];
-                if (row.Count == 0 || row[0].Trim().Length == 0) continue;
+                if (row[0].Trim().Length == 0) continue;
                 var texts = new string[languages.Count];
                 for (int i = 0; i < texts.Length; i++) texts[i] = i + 1 < row.Count ? row[i + 1] : null;
                 terms[row[0].Trim()] = texts;

@@ -1,4 +1,4 @@
-// Stand-in for InputEventNS.InputEvent (InputEvent input package): touch-or-mouse listeners fed from UnityEngine.Input each frame.
+// Stand-in for InputEventNS.InputEvent (InputEvent input package): touch-or-mouse listeners fed from UnityEngine.Input's touch each frame.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -9,7 +9,6 @@ namespace InputEventNS
     public static class InputEvent
     {
         static readonly List<InputHandlerPointer> listeners = new List<InputHandlerPointer>();
-        static Vector3 lastPosition;
 
         // pointHistoryLength is accepted and ignored (no position history is kept).
         public static InputHandler AddListenerTouchOrMouse(InputEventCallback start, InputEventCallback change,
@@ -28,47 +27,31 @@ namespace InputEventNS
             listeners.Remove(handler as InputHandlerPointer);
         }
 
-        // Once per frame (Host.Step, before Update): start on the press frame, change on each held
-        // frame the pointer moved, end on the release frame. A listener gets change and end only
-        // after its own start.
+        // Once per frame (Host.Step, before Update), from the touch: start on the press frame, change on each
+        // held frame the finger moved, end on the release frame. A listener gets change and end only after its
+        // own start.
         internal static void Dispatch()
         {
-            bool touch = Input.touchCount > 0;
-            Vector3 position;
-            bool began, ended, held;
-            if (touch)
-            {
-                Touch t = Input.GetTouch(0);
-                position = new Vector3(t.position.x, t.position.y, 0f);
-                began = t.phase == TouchPhase.Began;
-                ended = t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled;
-                held = !began && !ended;
-            }
-            else
-            {
-                position = Input.mousePosition;
-                began = Input.GetMouseButtonDown(0);
-                ended = Input.GetMouseButtonUp(0);
-                held = !began && !ended && Input.GetMouseButton(0);
-            }
-            bool moved = position != lastPosition;
-            lastPosition = position;
-            if (!began && !ended && !(held && moved))
+            if (Input.touchCount == 0)
                 return;
+            Touch touch = Input.GetTouch(0);
+            if (touch.phase == TouchPhase.Stationary)
+                return;
+            Vector3 position = touch.position;
 
             // A snapshot, so listeners may be added or removed during the calls.
             foreach (InputHandlerPointer handler in listeners.ToArray())
             {
-                if (began)
+                if (touch.phase == TouchPhase.Began)
                 {
                     handler.pressed = true;
                     Call(handler, handler.start, position);
                 }
-                else if (held && handler.pressed)
+                else if (handler.pressed && touch.phase == TouchPhase.Moved)
                 {
                     Call(handler, handler.change, position);
                 }
-                if (ended && handler.pressed)
+                else if (handler.pressed)
                 {
                     handler.pressed = false;
                     Call(handler, handler.end, position);
@@ -84,12 +67,6 @@ namespace InputEventNS
             callback(handler);
         }
 
-        internal static void ResetState()
-        {
-            foreach (InputHandlerPointer handler in listeners)
-                handler.removed = true;
-            listeners.Clear();
-            lastPosition = Vector3.zero;
-        }
+        internal static void ResetState() => listeners.Clear();
     }
 }

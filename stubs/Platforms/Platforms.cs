@@ -1,19 +1,9 @@
 // Stand-in for Platforms (the mesh-swap example's platform helper): the platform, from Application.platform.
 using UnityEngine;
 
-public enum Platform { iPhone, Android, Other }
+public enum Platform { iPhone, Other }
 
 public static class Platforms
 {
-    public static Platform platform
-    {
-        get
-        {
-            if (Application.platform == RuntimePlatform.IPhonePlayer)
-                return Platform.iPhone;
-            if (Application.platform == RuntimePlatform.Android)
-                return Platform.Android;
-            return Platform.Other;
-        }
-    }
+    public static Platform platform => Application.platform == RuntimePlatform.IPhonePlayer ? Platform.iPhone : Platform.Other;
 }

@@ -29,8 +29,6 @@ namespace HutongGames.PlayMaker
 
         public void Event(string eventName)
         {
-            if (eventName == null)
-                return;
             firedEvents.Add(eventName);
             firedEventData.Add(EventData.StringData);
             Debug.Log("Fsm event \"" + eventName + "\"");
@@ -42,38 +40,24 @@ namespace HutongGames.PlayMaker
                 Event(fsmEvent.Name);
         }
 
+        // Records the event, then, for a GameObject target, sends it to every PlayMakerFSM of that object.
         public void Event(FsmEventTarget eventTarget, FsmEvent fsmEvent)
         {
-            if (fsmEvent != null)
-                Event(eventTarget, fsmEvent.Name);
-        }
-
-        // Records the event, then passes it to the target FSMs: every PlayMakerFSM of a target
-        // GameObject, or the one named component. BroadcastAll is only recorded.
-        public void Event(FsmEventTarget eventTarget, string eventName)
-        {
-            Event(eventName);
-            if (eventName == null || eventTarget == null)
+            if (fsmEvent == null)
                 return;
-            if (eventTarget.target == FsmEventTarget.EventTarget.FSMComponent)
-            {
-                if (eventTarget.fsmComponent != null)
-                    eventTarget.fsmComponent.SendEvent(eventName);
-            }
-            else if (eventTarget.target == FsmEventTarget.EventTarget.GameObject)
+            Event(fsmEvent.Name);
+            if (eventTarget != null && eventTarget.target == FsmEventTarget.EventTarget.GameObject)
             {
                 GameObject go = GetOwnerDefaultTarget(eventTarget.gameObject);
                 if (go != null)
                     foreach (PlayMakerFSM fsm in go.GetComponents<PlayMakerFSM>())
-                        fsm.SendEvent(eventName);
+                        fsm.SendEvent(fsmEvent.Name);
             }
         }
 
         public GameObject GetOwnerDefaultTarget(FsmOwnerDefault ownerDefault)
         {
-            if (ownerDefault == null || ownerDefault.OwnerOption == OwnerDefaultOption.UseOwner)
-                return GameObject;
-            return ownerDefault.GameObject != null ? ownerDefault.GameObject.Value : null;
+            return ownerDefault.OwnerOption == OwnerDefaultOption.UseOwner ? GameObject : ownerDefault.GameObject.Value;
         }
     }
 }

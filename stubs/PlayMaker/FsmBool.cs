@@ -6,9 +6,6 @@ namespace HutongGames.PlayMaker
     {
         public bool Value { get; set; }
 
-        public FsmBool() { }
-        public FsmBool(string name) { Name = name; }
-
         public static implicit operator FsmBool(bool value) => new FsmBool { Value = value };
 
         public override string ToString() => Value.ToString();

@@ -4,10 +4,9 @@ namespace HutongGames.PlayMaker
     [System.Serializable]
     public class FsmEventTarget
     {
-        public enum EventTarget { Self, GameObject, FSMComponent, BroadcastAll }
+        public enum EventTarget { Self, GameObject }
 
         public EventTarget target;
         public FsmOwnerDefault gameObject = new FsmOwnerDefault();
-        public PlayMakerFSM fsmComponent;
     }
 }

@@ -6,9 +6,6 @@ namespace HutongGames.PlayMaker
     {
         public UnityEngine.GameObject Value { get; set; }
 
-        public FsmGameObject() { }
-        public FsmGameObject(string name) { Name = name; }
-
         public static implicit operator FsmGameObject(UnityEngine.GameObject value) => new FsmGameObject { Value = value };
 
         public override string ToString() => Value != null ? Value.name : "None";

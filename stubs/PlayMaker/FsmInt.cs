@@ -6,9 +6,6 @@ namespace HutongGames.PlayMaker
     {
         public int Value { get; set; }
 
-        public FsmInt() { }
-        public FsmInt(string name) { Name = name; }
-
         public static implicit operator FsmInt(int value) => new FsmInt { Value = value };
 
         public override string ToString() => Value.ToString();

@@ -5,15 +5,10 @@ namespace HutongGames.PlayMaker
 {
     public abstract class FsmStateAction
     {
-        Fsm fsm;
         GameObject owner;
 
-        // A fresh Fsm (with no component) unless one is set.
-        public Fsm Fsm
-        {
-            get => fsm ??= new Fsm();
-            set => fsm = value;
-        }
+        // Set by whoever plays the state (a test).
+        public Fsm Fsm { get; set; }
 
         // The set owner, else the GameObject of the Fsm's component.
         public GameObject Owner

@@ -6,9 +6,6 @@ namespace HutongGames.PlayMaker
     {
         public string Value { get; set; }
 
-        public FsmString() { }
-        public FsmString(string name) { Name = name; }
-
         public static implicit operator FsmString(string value) => new FsmString { Value = value };
 
         public override string ToString() => Value ?? "";

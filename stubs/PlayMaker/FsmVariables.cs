@@ -11,9 +11,6 @@ namespace HutongGames.PlayMaker
         readonly Dictionary<string, NamedVariable> variables = new Dictionary<string, NamedVariable>();
 
         public FsmInt GetFsmInt(string name) => Get<FsmInt>(name);
-        public FsmBool GetFsmBool(string name) => Get<FsmBool>(name);
-        public FsmString GetFsmString(string name) => Get<FsmString>(name);
-        public FsmFloat GetFsmFloat(string name) => Get<FsmFloat>(name);
         public FsmGameObject GetFsmGameObject(string name) => Get<FsmGameObject>(name);
         public FsmVector3 GetFsmVector3(string name) => Get<FsmVector3>(name);
 

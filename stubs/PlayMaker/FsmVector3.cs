@@ -6,11 +6,6 @@ namespace HutongGames.PlayMaker
     {
         public UnityEngine.Vector3 Value { get; set; }
 
-        public FsmVector3() { }
-        public FsmVector3(string name) { Name = name; }
-
-        public static implicit operator FsmVector3(UnityEngine.Vector3 value) => new FsmVector3 { Value = value };
-
         public override string ToString() => Value.ToString();
     }
 }

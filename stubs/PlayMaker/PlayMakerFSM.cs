@@ -1,4 +1,4 @@
-// Stand-in for PlayMakerFSM (PlayMaker): an FSM component that only records the events sent to it.
+// Stand-in for PlayMakerFSM (PlayMaker): an FSM component that records the events sent to it and holds its variables.
 using System.Collections.Generic;
 using HutongGames.PlayMaker;
 using UnityEngine;

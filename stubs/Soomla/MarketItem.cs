@@ -1,5 +1,5 @@
 // Stand-in for Soomla.Store.MarketItem (Soomla Store): a market product. No market answers here, so the
-// market's price, currency, title and description stay empty.
+// market's price and currency stay empty.
 namespace Soomla.Store
 {
     public class MarketItem
@@ -8,9 +8,6 @@ namespace Soomla.Store
         public double Price;
         public string MarketPriceAndCurrency = "";
         public string MarketCurrencyCode = "";
-        public long MarketPriceMicros;
-        public string MarketTitle = "";
-        public string MarketDescription = "";
 
         public MarketItem(string productId, double price)
         {

@@ -5,11 +5,9 @@ namespace Soomla.Store
     {
         public MarketItem MarketItem;
 
-        public PurchaseWithMarket(string productId, double price) : this(new MarketItem(productId, price)) { }
-
-        public PurchaseWithMarket(MarketItem marketItem)
+        public PurchaseWithMarket(string productId, double price)
         {
-            MarketItem = marketItem;
+            MarketItem = new MarketItem(productId, price);
         }
     }
 }

@@ -24,12 +24,6 @@ namespace Soomla.Store
             StoreEvents.OnIabServiceStarted?.Invoke();
         }
 
-        public static void StopIabServiceInBg()
-        {
-            IabServiceStarted = false;
-            StoreEvents.OnIabServiceStopped?.Invoke();
-        }
-
         /// <summary>Restores nothing: raises started, then finished with success.</summary>
         public static void RestoreTransactions()
         {

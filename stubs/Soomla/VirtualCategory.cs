@@ -1,17 +1,7 @@
-// Stand-in for Soomla.Store.VirtualCategory (Soomla Store): a named group of goods.
-using System.Collections.Generic;
-
+// Stand-in for Soomla.Store.VirtualCategory (Soomla Store): a group of goods; the game's assets declare none.
 namespace Soomla.Store
 {
     public class VirtualCategory
     {
-        public string Name;
-        public List<string> GoodItemIds;
-
-        public VirtualCategory(string name, List<string> goodItemIds)
-        {
-            Name = name;
-            GoodItemIds = goodItemIds;
-        }
     }
 }

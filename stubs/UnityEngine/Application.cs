@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Application (Unity engine): the platform (set by the host) and recorded URL opens and quits.
+// Stand-in for UnityEngine.Application (Unity engine): the platform (set by the host) and recorded URL opens.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -6,11 +6,8 @@ namespace UnityEngine
     public static class Application
     {
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.Android;
-        public static bool isEditor => false;
-        public static bool isPlaying => true;
         /// <summary>URLs passed to OpenURL, in order.</summary>
         public static readonly List<string> openedUrls = new List<string>();
-        public static bool quitCalled;
 
         public static void OpenURL(string url)
         {
@@ -18,17 +15,10 @@ namespace UnityEngine
             Debug.Log("Application.OpenURL: " + url);
         }
 
-        public static void Quit()
-        {
-            quitCalled = true;
-            Debug.Log("Application.Quit");
-        }
-
         internal static void ResetState()
         {
             platform = RuntimePlatform.Android;
             openedUrls.Clear();
-            quitCalled = false;
         }
     }
 }

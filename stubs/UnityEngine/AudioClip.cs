@@ -3,7 +3,5 @@ namespace UnityEngine
 {
     public class AudioClip : Object
     {
-        public AudioClip() : this("AudioClip") { }
-        public AudioClip(string name) { this.name = name; }
     }
 }

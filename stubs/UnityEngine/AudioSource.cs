@@ -9,18 +9,11 @@ namespace UnityEngine
         public static readonly List<AudioClip> played = new List<AudioClip>();
 
         public AudioClip clip;
-        public float volume = 1f;
-        bool playing;
-
-        public bool isPlaying => playing;
 
         public void Play()
         {
-            playing = clip != null;
-            if (playing) Record(clip, volume);
+            if (clip != null) Record(clip, 1f);
         }
-
-        public void Stop() => playing = false;
 
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume = 1f)
         {

@@ -12,9 +12,9 @@ namespace UnityEngine
             {
                 if (isEnabled == value) return;
                 isEnabled = value;
-                if (this is MonoBehaviour mb && owner != null && owner.running && !destroyed)
+                if (this is MonoBehaviour mb && owner.running && !destroyed)
                 {
-                    if (value) { mb.AwakeIfNeeded(); mb.CallLifetime("OnEnable"); }
+                    if (value) mb.Activate();
                     else if (mb.awoken) mb.CallLifetime("OnDisable");
                 }
             }
@@ -22,6 +22,6 @@ namespace UnityEngine
 
         internal void SetEnabledSilently(bool value) => isEnabled = value;
 
-        public bool isActiveAndEnabled => isEnabled && owner != null && owner.activeInHierarchy && !destroyed;
+        public bool isActiveAndEnabled => isEnabled && owner.activeInHierarchy && !destroyed;
     }
 }

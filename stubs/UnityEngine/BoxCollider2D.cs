@@ -1,5 +1,5 @@
-// Stand-in for UnityEngine.BoxCollider2D (Unity engine): a box of `size` (default 1 x 1) around `offset`,
-// placed by the transform's position, rotation and scale.
+// Stand-in for UnityEngine.BoxCollider2D (Unity engine): a box of `size` (default 1 x 1) around the object's
+// origin, placed by the transform's position, rotation and scale.
 namespace UnityEngine
 {
     public class BoxCollider2D : Collider2D

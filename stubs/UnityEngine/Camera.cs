@@ -12,8 +12,8 @@ namespace UnityEngine
         {
             get
             {
-                foreach (Camera cam in FindObjectsOfType<Camera>())
-                    if (cam != null && cam.enabled && cam.gameObject.activeInHierarchy && cam.CompareTag("MainCamera"))
+                foreach (Camera cam in FindObjectsOfType<Camera>()) // active objects only
+                    if (cam.enabled && cam.CompareTag("MainCamera"))
                         return cam;
                 return null;
             }

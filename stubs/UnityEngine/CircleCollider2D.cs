@@ -1,5 +1,5 @@
-// Stand-in for UnityEngine.CircleCollider2D (Unity engine): a circle of `radius` (default 0.5) around `offset`,
-// scaled by the larger of the transform's |lossyScale| x and y.
+// Stand-in for UnityEngine.CircleCollider2D (Unity engine): a circle of `radius` (default 0.5) around the
+// object's position, scaled by the larger of the transform's |lossyScale| x and y.
 namespace UnityEngine
 {
     public class CircleCollider2D : Collider2D
@@ -9,7 +9,7 @@ namespace UnityEngine
         internal override bool WorldCircle(out Vector2 centre, out float worldRadius)
         {
             Vector3 s = transform.lossyScale;
-            centre = transform.TransformPoint(offset);
+            centre = transform.position;
             worldRadius = radius * Mathf.Max(Mathf.Abs(s.x), Mathf.Abs(s.y));
             return true;
         }

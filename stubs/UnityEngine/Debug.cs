@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Debug (Unity engine): logging into public lists and the console.
+// Stand-in for UnityEngine.Debug (Unity engine): logging into a public list and the console.
 using System;
 using System.Collections.Generic;
 
@@ -8,8 +8,6 @@ namespace UnityEngine
     {
         /// <summary>Every message logged (Log, LogWarning, LogError), in order.</summary>
         public static readonly List<string> logs = new List<string>();
-        /// <summary>The messages of LogError and LogException (also in logs).</summary>
-        public static readonly List<string> errors = new List<string>();
         /// <summary>Set false to keep the console quiet.</summary>
         public static bool toConsole = true;
 
@@ -22,24 +20,10 @@ namespace UnityEngine
         }
 
         public static void Log(object message) => Write("", Text(message));
-        public static void Log(object message, Object context) => Log(message);
-        public static void LogFormat(string format, params object[] args) => Log(string.Format(format, args));
         public static void LogWarning(object message) => Write("Warning: ", Text(message));
-        public static void LogWarning(object message, Object context) => LogWarning(message);
-
-        public static void LogError(object message)
-        {
-            errors.Add(Text(message));
-            Write("Error: ", Text(message));
-        }
-
-        public static void LogError(object message, Object context) => LogError(message);
+        public static void LogError(object message) => Write("Error: ", Text(message));
         public static void LogException(Exception exception) => LogError(exception.ToString());
 
-        internal static void ResetState()
-        {
-            logs.Clear();
-            errors.Clear();
-        }
+        internal static void ResetState() => logs.Clear();
     }
 }

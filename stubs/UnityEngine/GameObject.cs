@@ -16,18 +16,10 @@ namespace UnityEngine
         internal bool dontDestroyOnLoad;
         internal bool running;            // active in the hierarchy and in the scene: gets the lifetime calls
         bool active = true;
-        string objectTag = "Untagged";
-
-        public GameObject() : this("New Game Object") { }
 
         public GameObject(string name) : this(name, false)
         {
             RefreshActive();
-        }
-
-        public GameObject(string name, params Type[] components) : this(name)
-        {
-            foreach (Type t in components) AddComponent(t);
         }
 
         // An object that is not yet in the scene (a clone being built, or a prefab made by the host).
@@ -42,17 +34,12 @@ namespace UnityEngine
         /// <summary>Live GameObjects of the scene (active or not), not prefabs or destroyed ones.</summary>
         internal static List<GameObject> AllSceneObjects => all.Where(g => g.inScene).ToList();
 
-        /// <summary>Components of type T on live scene objects (active or not).</summary>
-        internal static List<T> SceneComponents<T>() where T : class
-            => AllSceneObjects.SelectMany(g => g.components).OfType<T>().ToList();
-
         internal bool inScene => !destroyed && !transform.root.gameObject.isAsset;
 
         public Transform transform { get; private set; }
         public GameObject gameObject => this;
-        public int layer { get; set; }
-        public string tag { get => objectTag; set => objectTag = value; }
-        public bool CompareTag(string tag) => objectTag == tag;
+        public string tag { get; set; } = "Untagged";
+        public bool CompareTag(string tag) => this.tag == tag;
 
         public bool activeSelf => active;
         public bool activeInHierarchy => !destroyed && active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
@@ -77,11 +64,7 @@ namespace UnityEngine
                 foreach (var mb in components.OfType<MonoBehaviour>().ToList())
                 {
                     if (mb.destroyed) continue;
-                    if (running)
-                    {
-                        mb.AwakeIfNeeded();
-                        if (mb.enabled && running && !mb.destroyed) mb.CallLifetime("OnEnable");
-                    }
+                    if (running) mb.Activate();
                     else if (mb.enabled && mb.awoken) mb.CallLifetime("OnDisable");
                 }
             }
@@ -103,30 +86,25 @@ namespace UnityEngine
         {
             if (type == typeof(Transform)) return transform;
             if (type == typeof(RectTransform)) return ToRectTransform();
+            // A required abstract type (Collider2D) cannot be added: the scene must hold a concrete one.
             foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type need in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-                    if (need != null && !need.IsAbstract && GetComponent(need) == null) AddComponent(need);
+                if (!req.m_Type0.IsAbstract && GetComponent(req.m_Type0) == null) AddComponent(req.m_Type0);
             var c = (Component)Activator.CreateInstance(type, true);
             FillSerializedLists(c);
             Attach(c);
-            if (c is MonoBehaviour mb && running)
-            {
-                mb.AwakeIfNeeded();
-                if (mb.enabled && running && !mb.destroyed) mb.CallLifetime("OnEnable");
-            }
+            if (c is MonoBehaviour mb && running) mb.Activate();
             return c;
         }
 
         // Unity's serializer never leaves a serialized list or array of a script null: it starts empty.
         static void FillSerializedLists(Component c)
         {
-            if (c.GetType().Assembly == typeof(GameObject).Assembly) return;
             for (Type t = c.GetType(); t != null && t.Assembly != typeof(GameObject).Assembly; t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     bool serialized = f.IsPublic || f.IsDefined(typeof(SerializeField), false);
                     bool list = (f.FieldType.IsArray && f.FieldType.GetArrayRank() == 1) || (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>));
-                    if (serialized && list && !f.IsNotSerialized && f.GetValue(c) == null)
+                    if (serialized && list && !f.IsDefined(typeof(NonSerializedAttribute), false) && f.GetValue(c) == null)
                         f.SetValue(c, f.FieldType.IsArray ? Array.CreateInstance(f.FieldType.GetElementType(), 0) : Activator.CreateInstance(f.FieldType));
                 }
         }
@@ -147,11 +125,7 @@ namespace UnityEngine
 
         internal void DestroyComponent(Component c)
         {
-            if (c is MonoBehaviour mb && mb.awoken)
-            {
-                if (mb.enabled && running) mb.CallLifetime("OnDisable");
-                mb.CallLifetime("OnDestroy");
-            }
+            (c as MonoBehaviour)?.CallDestroy();
             components.Remove(c);
             c.destroyed = true;
         }
@@ -161,12 +135,7 @@ namespace UnityEngine
         {
             if (destroyed) return;
             foreach (Transform child in transform.children.ToList()) child.gameObject.DestroyTree();
-            foreach (var mb in components.OfType<MonoBehaviour>().ToList())
-                if (mb.awoken)
-                {
-                    if (mb.enabled && running) mb.CallLifetime("OnDisable");
-                    mb.CallLifetime("OnDestroy");
-                }
+            foreach (var mb in components.OfType<MonoBehaviour>().ToList()) mb.CallDestroy();
             running = false;
             transform.DetachSilently();
             foreach (Component c in components) c.destroyed = true;
@@ -176,9 +145,7 @@ namespace UnityEngine
 
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
         public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
-        public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type);
         public T[] GetComponents<T>() => components.OfType<T>().ToArray();
-        public Component[] GetComponents(Type type) => components.Where(type.IsInstanceOfType).ToArray();
 
         // Depth first, this object first; inactive objects are skipped unless includeInactive.
         internal IEnumerable<GameObject> Descendants(bool includeInactive)
@@ -192,20 +159,9 @@ namespace UnityEngine
         public T GetComponentInChildren<T>() => GetComponentInChildren<T>(false);
         public T GetComponentInChildren<T>(bool includeInactive)
             => Descendants(includeInactive).SelectMany(g => g.components).OfType<T>().FirstOrDefault();
-        public Component GetComponentInChildren(Type type, bool includeInactive = false)
-            => Descendants(includeInactive).SelectMany(g => g.components).FirstOrDefault(type.IsInstanceOfType);
         public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
         public T[] GetComponentsInChildren<T>(bool includeInactive)
             => Descendants(includeInactive).SelectMany(g => g.components).OfType<T>().ToArray();
-        public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
-            => Descendants(includeInactive).SelectMany(g => g.components).Where(type.IsInstanceOfType).ToArray();
-
-        public T GetComponentInParent<T>()
-        {
-            for (Transform t = transform; t != null; t = t.parent)
-                if (t.gameObject.activeInHierarchy && t.gameObject.GetComponent<T>() is T found) return found;
-            return default;
-        }
 
         // ---- Messages ----
 
@@ -215,8 +171,6 @@ namespace UnityEngine
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
 
-        public void SendMessage(string methodName, SendMessageOptions options) => SendMessage(methodName, null, options);
-
         public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
         {
             bool any = false;
@@ -224,18 +178,6 @@ namespace UnityEngine
             if (!any && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
-
-        public void SendMessageUpwards(string methodName, SendMessageOptions options) => SendMessageUpwards(methodName, null, options);
-
-        public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            bool any = false;
-            foreach (GameObject g in Descendants(false).ToList()) any |= g.Deliver(methodName, parameter);
-            if (!any && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
-        }
-
-        public void BroadcastMessage(string methodName, SendMessageOptions options) => BroadcastMessage(methodName, null, options);
 
         // Calls the method of that name on every MonoBehaviour here; true when one had it.
         internal bool Deliver(string methodName, object value)
@@ -270,7 +212,6 @@ namespace UnityEngine
         }
 
         public static GameObject FindGameObjectWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
-        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
         public static GameObject[] FindGameObjectsWithTag(string tag)
             => AllSceneObjects.Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
     }

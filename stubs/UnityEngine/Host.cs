@@ -13,7 +13,7 @@ namespace UnityEngine
         internal static double timeNow;
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal static readonly List<Invocation> invokes = new List<Invocation>();
-        static readonly List<(Object obj, double at)> destroyQueue = new List<(Object, double)>();
+        static readonly List<Object> destroyQueue = new List<Object>();
 
         /// <summary>Exceptions thrown by scripts called from the engine (logged and skipped, as Unity does).</summary>
         public static readonly List<Exception> exceptions = new List<Exception>();
@@ -26,7 +26,7 @@ namespace UnityEngine
         /// <summary>One frame: time, input, Start/Update, coroutines and Invoke, then Destroy and a scene load.</summary>
         public static void Step(float dt = 1f / 60f)
         {
-            Time.deltaTime = dt * Time.timeScale;
+            Time.deltaTime = dt;
             timeNow += Time.deltaTime;
             Time.frameCount++;
             // Scripts start before the frame's physics and input, as Unity runs Start before them;
@@ -43,11 +43,9 @@ namespace UnityEngine
             RunCoroutines();
             RunInvokes();
 
-            foreach (var entry in destroyQueue.Where(e => e.at <= timeNow + 1e-6).ToList())
-            {
-                destroyQueue.Remove(entry);
-                Object.DestroyNow(entry.obj);
-            }
+            List<Object> doomed = destroyQueue.ToList();
+            destroyQueue.Clear();
+            foreach (Object obj in doomed) Object.DestroyNow(obj);
             SceneManager.FinishPendingLoad();
         }
 
@@ -71,7 +69,6 @@ namespace UnityEngine
             timeNow = 0;
             Time.deltaTime = 0;
             Time.frameCount = 0;
-            Time.timeScale = 1f;
             coroutines.Clear();
             invokes.Clear();
             destroyQueue.Clear();
@@ -117,9 +114,9 @@ namespace UnityEngine
                 if (Live(mb) && !mb.started) { mb.started = true; mb.CallLifetime("Start"); }
         }
 
-        static bool Live(MonoBehaviour mb) => !mb.destroyed && mb.enabled && mb.owner != null && mb.owner.running;
+        static bool Live(MonoBehaviour mb) => !mb.destroyed && mb.enabled && mb.owner.running;
 
-        internal static void QueueDestroy(Object obj, float delay) => destroyQueue.Add((obj, timeNow + delay));
+        internal static void QueueDestroy(Object obj) => destroyQueue.Add(obj);
 
         static void RunCoroutines()
         {
@@ -135,15 +132,13 @@ namespace UnityEngine
         {
             internal readonly MonoBehaviour owner;
             internal readonly string methodName;
-            internal readonly float repeat;
             internal readonly int frame = Time.frameCount;
-            internal double due;
+            internal readonly double due;
 
-            internal Invocation(MonoBehaviour owner, string methodName, float delay, float repeat)
+            internal Invocation(MonoBehaviour owner, string methodName, float delay)
             {
                 this.owner = owner;
                 this.methodName = methodName;
-                this.repeat = repeat;
                 due = timeNow + delay;
             }
         }
@@ -152,11 +147,9 @@ namespace UnityEngine
         {
             foreach (Invocation inv in invokes.ToList())
             {
-                if (!invokes.Contains(inv)) continue;
                 if (inv.owner.destroyed) { invokes.Remove(inv); continue; }
                 if (Time.frameCount <= inv.frame || timeNow < inv.due - 1e-6) continue;
-                if (inv.repeat > 0) inv.due += inv.repeat;
-                else invokes.Remove(inv);
+                invokes.Remove(inv);
                 MethodInfo m = FindMethod(inv.owner.GetType(), inv.methodName, null);
                 if (m == null) Debug.LogError("Trying to Invoke method: " + inv.owner.GetType().Name + "." + inv.methodName + " couldn't be called.");
                 else Call(inv.owner, m, null);

@@ -12,12 +12,10 @@ namespace UnityEngine
         {
             InputEventNS.InputEvent.ResetState();
             HutongGames.PlayMaker.FsmVariables.ResetState();
-            iTween.ResetState();
             I2.Loc.LocalizationManager.ResetState();
             Soomla.Store.SoomlaStore.ResetState();
             GameAnalyticsSDK.GameAnalytics.ResetState();
             Facebook.Unity.FB.ResetState();
-            ChartboostSDK.Chartboost.ResetState();
             OneSignal.ResetState();
             Social.ResetState();
             AudioSource.ResetState();

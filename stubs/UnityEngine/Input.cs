@@ -9,7 +9,6 @@ namespace UnityEngine
         static bool down, pressedThisFrame, releasedThisFrame;
         static Vector2 position, delta;
         static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
-        static readonly HashSet<KeyCode> keysUp = new HashSet<KeyCode>();
 
         public static int touchCount => down || releasedThisFrame ? 1 : 0;
 
@@ -20,11 +19,8 @@ namespace UnityEngine
             TouchPhase phase = pressedThisFrame ? TouchPhase.Began
                 : releasedThisFrame ? TouchPhase.Ended
                 : delta != Vector2.zero ? TouchPhase.Moved : TouchPhase.Stationary;
-            return new Touch { fingerId = 0, position = position, deltaPosition = delta,
-                               deltaTime = Time.deltaTime, tapCount = 1, phase = phase };
+            return new Touch { position = position, deltaPosition = delta, phase = phase };
         }
-
-        public static Touch[] touches => touchCount == 0 ? new Touch[0] : new[] { GetTouch(0) };
 
         public static Vector3 mousePosition => new Vector3(position.x, position.y, 0f);
         public static bool GetMouseButton(int button) => button == 0 && down;
@@ -32,19 +28,14 @@ namespace UnityEngine
         public static bool GetMouseButtonUp(int button) => button == 0 && releasedThisFrame;
 
         public static bool GetKeyDown(KeyCode key) => keysDown.Contains(key);
-        public static bool GetKey(KeyCode key) => keysDown.Contains(key);
-        public static bool GetKeyUp(KeyCode key) => keysUp.Contains(key);
 
         // Called by the host at the start of a frame: a new frame with no press/release yet.
         internal static void BeginFrame(IEnumerable<KeyCode> newKeys)
         {
             pressedThisFrame = releasedThisFrame = false;
             delta = Vector2.zero;
-            keysUp.Clear();
-            keysUp.UnionWith(keysDown);
             keysDown.Clear();
             keysDown.UnionWith(newKeys);
-            keysUp.ExceptWith(keysDown);
         }
 
         internal static bool isDown => down;
@@ -76,7 +67,6 @@ namespace UnityEngine
             down = pressedThisFrame = releasedThisFrame = false;
             position = delta = Vector2.zero;
             keysDown.Clear();
-            keysUp.Clear();
         }
     }
 }

@@ -16,8 +16,6 @@ namespace UnityEngine
 
         public virtual string name { get => objectName; set => objectName = value; }
 
-        public int GetInstanceID() => id;
-
         public override string ToString() => name + " (" + GetType().FullName + ")";
         public override bool Equals(object other) => ReferenceEquals(this, other) || (other == null && !this);
         public override int GetHashCode() => id;
@@ -36,32 +34,16 @@ namespace UnityEngine
 
         // ---- Instantiate ----
 
-        public static T Instantiate<T>(T original) where T : Object => Clone(original, null, null, null, false);
+        // The scripts instantiate GameObjects and components (with their GameObject), no other assets.
+        public static T Instantiate<T>(T original) where T : Object => Clone(original, null, null);
 
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-            => Clone(original, position, rotation, null, false);
+            => Clone(original, position, rotation);
 
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
-            => Clone(original, position, rotation, parent, false);
-
-        public static T Instantiate<T>(T original, Transform parent) where T : Object
-            => Clone(original, null, null, parent, false);
-
-        public static T Instantiate<T>(T original, Transform parent, bool instantiateInWorldSpace) where T : Object
-            => Clone(original, null, null, parent, instantiateInWorldSpace);
-
-        static T Clone<T>(T original, Vector3? position, Quaternion? rotation, Transform parent, bool worldSpace) where T : Object
+        static T Clone<T>(T original, Vector3? position, Quaternion? rotation) where T : Object
         {
             if (!original) throw new ArgumentException("The Object you want to instantiate is null.");
-            GameObject source = original as GameObject ?? (original as Component)?.gameObject;
-            if (source == null)
-            {
-                // A plain asset (TextAsset, Sprite, ...): a shallow copy is enough.
-                var copy = (T)original.MemberwiseClone();
-                copy.name = original.name + "(Clone)";
-                return copy;
-            }
-
+            GameObject source = original as GameObject ?? ((Component)(Object)original).gameObject;
             var map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
             GameObject clone = CloneTree(source, map);
             foreach (var pair in map.ToList())
@@ -69,17 +51,10 @@ namespace UnityEngine
             clone.name = source.name + "(Clone)";
 
             // Place the copy first, then let it join the scene (Awake/OnEnable see the final state).
-            Transform t = clone.transform;
-            if (worldSpace)
-            {
-                t.position = source.transform.position;
-                t.rotation = source.transform.rotation;
-            }
-            if (position.HasValue) t.position = position.Value;
-            if (rotation.HasValue) t.rotation = rotation.Value;
+            if (position.HasValue) clone.transform.position = position.Value;
+            if (rotation.HasValue) clone.transform.rotation = rotation.Value;
             clone.isAsset = false;
-            if (parent != null) t.SetParent(parent, worldSpace || position.HasValue);
-            else clone.RefreshActive();
+            clone.RefreshActive();
             return (T)map[original];
         }
 
@@ -87,9 +62,8 @@ namespace UnityEngine
         {
             var go = new GameObject(src.name, true);
             go.tag = src.tag;
-            go.layer = src.layer;
             go.SetActiveSilently(src.activeSelf);
-            if (src.transform is RectTransform srt) go.AddComponent<RectTransform>().CopyRect(srt);
+            if (src.transform is RectTransform srt) go.AddComponent<RectTransform>().sizeDelta = srt.sizeDelta;
             Transform s = src.transform, d = go.transform;
             d.localPosition = s.localPosition; d.localRotation = s.localRotation; d.localScale = s.localScale;
             map[src] = go;
@@ -113,11 +87,12 @@ namespace UnityEngine
 
         static readonly Type[] stubBases = { typeof(Object), typeof(Component), typeof(Behaviour), typeof(MonoBehaviour) };
 
+        // Every field below the stub base classes, except [NonSerialized] ones (Unity does not copy those).
         static void CopyFields(Component src, Component dst, Dictionary<object, object> map)
         {
             for (Type t = src.GetType(); t != null && Array.IndexOf(stubBases, t) < 0; t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    f.SetValue(dst, Remap(f.GetValue(src), map));
+                    if (!f.IsDefined(typeof(NonSerializedAttribute), false)) f.SetValue(dst, Remap(f.GetValue(src), map));
         }
 
         // Arrays and lists are copied (each clone owns its own, as Unity's serialized copy does);
@@ -144,16 +119,12 @@ namespace UnityEngine
 
         // ---- Destroy ----
 
-        public static void Destroy(Object obj) => Destroy(obj, 0f);
-
-        public static void Destroy(Object obj, float t)
+        public static void Destroy(Object obj)
         {
-            if (obj) Host.QueueDestroy(obj, t);
+            if (obj) Host.QueueDestroy(obj);
         }
 
         public static void DestroyImmediate(Object obj) => DestroyNow(obj);
-
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) => DestroyNow(obj);
 
         internal static void DestroyNow(Object obj)
         {
@@ -172,21 +143,17 @@ namespace UnityEngine
 
         // ---- Find ----
 
-        public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
+        public static T FindObjectOfType<T>() where T : Object => FindObjectsOfType<T>().FirstOrDefault();
 
-        public static Object FindObjectOfType(Type type) => FindObjectsOfType(type).FirstOrDefault();
-
-        public static T[] FindObjectsOfType<T>() where T : Object => FindObjectsOfType(typeof(T)).Cast<T>().ToArray();
-
-        public static Object[] FindObjectsOfType(Type type)
+        // Components (or GameObjects) of active scene objects.
+        public static T[] FindObjectsOfType<T>() where T : Object
         {
-            var found = new List<Object>();
+            var found = new List<T>();
             foreach (GameObject go in GameObject.AllSceneObjects)
             {
                 if (!go.activeInHierarchy) continue;
-                if (type.IsInstanceOfType(go)) found.Add(go);
-                foreach (Component c in go.components)
-                    if (type.IsInstanceOfType(c)) found.Add(c);
+                if (go is T g) found.Add(g);
+                found.AddRange(go.components.OfType<T>());
             }
             return found.ToArray();
         }

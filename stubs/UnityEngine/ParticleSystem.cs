@@ -1,7 +1,7 @@
-// Stand-in for UnityEngine.ParticleSystem (Unity engine): no particles, only the play state. A system is alive
-// while it plays: `duration` seconds of game time after Play (or after it is made, with playOnAwake), or until
-// Stop when it loops.
-using System.Runtime.CompilerServices;
+// Stand-in for UnityEngine.ParticleSystem (Unity engine): no particles, only the play state. A system plays
+// from when it is made (play on awake) or from Play, for `duration` seconds of game time, or until Stop when
+// it loops.
+using System;
 
 namespace UnityEngine
 {
@@ -9,44 +9,26 @@ namespace UnityEngine
     {
         public float duration = 1f;
         public bool loop;
-        public bool playOnAwake = true;
         public bool enableEmission = true;
 
-        // The play state is kept outside the fields, so that a copy made by Instantiate starts afresh.
-        class PlayState { public bool controlled, playing; public float startTime; }
-        static readonly ConditionalWeakTable<ParticleSystem, PlayState> states = new ConditionalWeakTable<ParticleSystem, PlayState>();
+        // Not copied by Instantiate (as Unity skips non-serialized fields), so a copy starts afresh.
+        [NonSerialized] bool playing = true;
+        [NonSerialized] float startTime = Time.time;
 
-        public ParticleSystem() => states.Add(this, new PlayState { startTime = Time.time });
-
-        PlayState State => states.GetValue(this, _ => new PlayState { startTime = Time.time });
-
-        public bool isPlaying
-        {
-            get
-            {
-                PlayState s = State;
-                bool playing = s.controlled ? s.playing : playOnAwake;
-                return playing && (loop || Time.time < s.startTime + duration);
-            }
-        }
+        public bool isPlaying => playing && (loop || Time.time < startTime + duration);
 
         public void Play(bool withChildren = true)
         {
             foreach (ParticleSystem ps in Systems(withChildren))
             {
-                PlayState s = ps.State;
-                s.controlled = s.playing = true;
-                s.startTime = Time.time;
+                ps.playing = true;
+                ps.startTime = Time.time;
             }
         }
 
         public void Stop(bool withChildren = true)
         {
-            foreach (ParticleSystem ps in Systems(withChildren))
-            {
-                ps.State.controlled = true;
-                ps.State.playing = false;
-            }
+            foreach (ParticleSystem ps in Systems(withChildren)) ps.playing = false;
         }
 
         public void Clear(bool withChildren = true) { }

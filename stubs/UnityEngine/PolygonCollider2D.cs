@@ -9,10 +9,6 @@ namespace UnityEngine
             new Vector2(-0.5f, -0.5f), new Vector2(0.5f, -0.5f), new Vector2(0.5f, 0.5f), new Vector2(-0.5f, 0.5f)
         };
 
-        public int pathCount => 1;
-        public Vector2[] GetPath(int index) => (Vector2[])points.Clone();
-        public void SetPath(int index, Vector2[] path) => points = (Vector2[])path.Clone();
-
         internal override Vector2[] WorldPolygon() => ToWorld(points);
     }
 }

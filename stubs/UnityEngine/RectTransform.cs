@@ -1,66 +1,41 @@
-// Stand-in for UnityEngine.RectTransform (Unity engine): a UI transform with anchors, pivot and a size.
+// Stand-in for UnityEngine.RectTransform (Unity engine): a UI transform with a size, its anchors and pivot
+// always at the centre (so the anchored position is the local position).
 namespace UnityEngine
 {
     public sealed class RectTransform : Transform
     {
-        public Vector2 anchorMin = new Vector2(0.5f, 0.5f);
-        public Vector2 anchorMax = new Vector2(0.5f, 0.5f);
-        public Vector2 pivot = new Vector2(0.5f, 0.5f);
         public Vector2 sizeDelta = new Vector2(100f, 100f);
-
-        Rect ParentRect => parentT is RectTransform p ? p.rect : new Rect(0, 0, 0, 0);
-
-        // The point in the parent that anchoredPosition is measured from.
-        Vector2 AnchorReference
-        {
-            get
-            {
-                Rect pr = ParentRect;
-                Vector2 a = anchorMin + Vector2.Scale(anchorMax - anchorMin, pivot);
-                return pr.min + Vector2.Scale(pr.size, a);
-            }
-        }
 
         public Vector2 anchoredPosition
         {
-            get { Vector3 p = localPosition; return new Vector2(p.x, p.y) - AnchorReference; }
-            set { Vector2 p = value + AnchorReference; localPosition = new Vector3(p.x, p.y, localPosition.z); }
+            get => localPosition;
+            set => localPosition = new Vector3(value.x, value.y, localPosition.z);
         }
 
-        public Rect rect
-        {
-            get
-            {
-                Vector2 size = Vector2.Scale(ParentRect.size, anchorMax - anchorMin) + sizeDelta;
-                return new Rect(-pivot.x * size.x, -pivot.y * size.y, size.x, size.y);
-            }
-        }
+        // The rect around the pivot: with both anchors at one point it is sizeDelta big.
+        public Rect rect => new Rect(-sizeDelta / 2f, sizeDelta);
 
+        // The lower-left and upper-right corners relative to the anchor; setting one keeps the other.
         public Vector2 offsetMin
         {
-            get => anchoredPosition - Vector2.Scale(sizeDelta, pivot);
+            get => anchoredPosition - sizeDelta / 2f;
             set
             {
                 Vector2 d = value - offsetMin;
                 sizeDelta -= d;
-                anchoredPosition += Vector2.Scale(d, Vector2.one - pivot);
+                anchoredPosition += d / 2f;
             }
         }
 
         public Vector2 offsetMax
         {
-            get => anchoredPosition + Vector2.Scale(sizeDelta, Vector2.one - pivot);
+            get => anchoredPosition + sizeDelta / 2f;
             set
             {
                 Vector2 d = value - offsetMax;
                 sizeDelta += d;
-                anchoredPosition += Vector2.Scale(d, pivot);
+                anchoredPosition += d / 2f;
             }
-        }
-
-        internal void CopyRect(RectTransform o)
-        {
-            anchorMin = o.anchorMin; anchorMax = o.anchorMax; pivot = o.pivot; sizeDelta = o.sizeDelta;
         }
     }
 }

@@ -6,7 +6,6 @@ namespace UnityEngine
         public bool enabled = true;
         public int sortingOrder;
         public string sortingLayerName = "Default";
-        public int sortingLayerID;
 
         public virtual Bounds bounds => new Bounds(transform.position, Vector3.zero);
     }

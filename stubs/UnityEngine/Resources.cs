@@ -13,12 +13,6 @@ namespace UnityEngine
 
         public static T Load<T>(string path) where T : Object => Load(path) as T;
 
-        public static Object Load(string path, Type systemTypeInstance)
-        {
-            Object o = Load(path);
-            return systemTypeInstance.IsInstanceOfType(o) ? o : null;
-        }
-
         public static Object Load(string path)
         {
             if (registered.TryGetValue(path, out Object obj) && obj) return obj;

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Sprite (Unity engine): a named image of a size in units (pixels / pixelsPerUnit),
-// with its pivot. Tests make one with `new Sprite(name, width, height)`; Sprite.Create cuts one from a texture.
+// with its pivot. Tests make one with `new Sprite(name)` (one unit square); Sprite.Create cuts one from a texture.
 namespace UnityEngine
 {
     public class Sprite : Object
@@ -9,13 +9,11 @@ namespace UnityEngine
         public Vector2 pivot { get; private set; }          // in pixels, from the rect's corner
         public float pixelsPerUnit { get; private set; } = 100f;
 
-        public Sprite() : this("Sprite") { }
-
-        /// <summary>A sprite of width x height units, pivot at its centre.</summary>
-        public Sprite(string name, float width = 1f, float height = 1f)
+        /// <summary>A sprite of one unit square, pivot at its centre.</summary>
+        public Sprite(string name)
         {
             this.name = name;
-            rect = new Rect(0, 0, width * pixelsPerUnit, height * pixelsPerUnit);
+            rect = new Rect(0, 0, pixelsPerUnit, pixelsPerUnit);
             pivot = new Vector2(rect.width / 2f, rect.height / 2f);
         }
 

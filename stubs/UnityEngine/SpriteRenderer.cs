@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.SpriteRenderer (Unity engine): a sprite, a tint colour and flips; its bounds are
+// Stand-in for UnityEngine.SpriteRenderer (Unity engine): a sprite and a tint colour; its bounds are
 // the sprite's box in units, placed by the transform. Nothing is drawn.
 namespace UnityEngine
 {
@@ -6,8 +6,6 @@ namespace UnityEngine
     {
         public Sprite sprite;
         public Color color = Color.white;
-        public bool flipX;
-        public bool flipY;
 
         public override Bounds bounds
         {

@@ -6,6 +6,5 @@ namespace UnityEngine
         public static float deltaTime { get; internal set; }
         public static float time => (float)Host.timeNow;
         public static int frameCount { get; internal set; }
-        public static float timeScale { get; set; } = 1f;
     }
 }

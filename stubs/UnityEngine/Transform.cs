@@ -1,11 +1,10 @@
 // Stand-in for UnityEngine.Transform (Unity engine): position, rotation and scale in a parent-child hierarchy.
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
 namespace UnityEngine
 {
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal Transform parentT;
         internal readonly List<Transform> children = new List<Transform>();
@@ -31,21 +30,9 @@ namespace UnityEngine
 
         public Vector3 lossyScale => parentT == null ? localScl : Vector3.Scale(parentT.lossyScale, localScl);
 
-        public Vector3 eulerAngles { get => Wrap(rotation.eulerAngles); set => rotation = Quaternion.Euler(value); }
-        public Vector3 localEulerAngles { get => Wrap(localRot.eulerAngles); set => localRot = Quaternion.Euler(value); }
-
-        static float Wrap(float a)
-        {
-            a %= 360f;
-            if (a < 0) a += 360f;
-            return a >= 359.9999f ? 0f : a;
-        }
-
-        static Vector3 Wrap(Vector3 e) => new Vector3(Wrap(e.x), Wrap(e.y), Wrap(e.z));
-
-        public Vector3 right => rotation * Vector3.right;
-        public Vector3 up => rotation * Vector3.up;
-        public Vector3 forward => rotation * Vector3.forward;
+        // Quaternion.eulerAngles already reads each angle in [0, 360).
+        public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
+        public Vector3 localEulerAngles { get => localRot.eulerAngles; set => localRot = Quaternion.Euler(value); }
 
         public Vector3 TransformPoint(Vector3 p)
         {
@@ -62,9 +49,6 @@ namespace UnityEngine
 
         static float Div(float a, float b) => b == 0 ? 0 : a / b;
 
-        public Vector3 TransformDirection(Vector3 d) => rotation * d;
-        public Vector3 InverseTransformDirection(Vector3 d) => Quaternion.Inverse(rotation) * d;
-
         public void Rotate(Vector3 eulers, Space relativeTo = Space.Self)
         {
             Quaternion q = Quaternion.Euler(eulers);
@@ -72,12 +56,8 @@ namespace UnityEngine
             else rotation = q * rotation;
         }
 
-        public void Rotate(float x, float y, float z, Space relativeTo = Space.Self) => Rotate(new Vector3(x, y, z), relativeTo);
-
         public void Translate(Vector3 translation, Space relativeTo = Space.Self)
-            => position += relativeTo == Space.Self ? TransformDirection(translation) : translation;
-
-        public void Translate(float x, float y, float z, Space relativeTo = Space.Self) => Translate(new Vector3(x, y, z), relativeTo);
+            => position += relativeTo == Space.Self ? rotation * translation : translation;
 
         // ---- Hierarchy ----
 
@@ -89,7 +69,6 @@ namespace UnityEngine
         public void SetParent(Transform p, bool worldPositionStays)
         {
             if (p == parentT) return;
-            if (p != null && p.IsChildOf(this)) { Debug.LogError("Cannot make '" + name + "' a child of its own child."); return; }
             Vector3 pos = position, scale = lossyScale;
             Quaternion rot = rotation;
             DetachSilently();
@@ -126,22 +105,12 @@ namespace UnityEngine
         public Transform root => parentT == null ? this : parentT.root;
         public int childCount => children.Count;
         public Transform GetChild(int index) => children[index];
-        public int GetSiblingIndex() => parentT == null ? 0 : parentT.children.IndexOf(this);
-        public void SetAsFirstSibling() => SetSiblingIndex(0);
-        public void SetAsLastSibling() => SetSiblingIndex(int.MaxValue);
 
-        public void SetSiblingIndex(int index)
+        public void SetAsFirstSibling()
         {
             if (parentT == null) return;
-            List<Transform> list = parentT.children;
-            list.Remove(this);
-            list.Insert(Mathf.Clamp(index, 0, list.Count), this);
-        }
-
-        public bool IsChildOf(Transform p)
-        {
-            for (Transform t = this; t != null; t = t.parentT) if (t == p) return true;
-            return false;
+            parentT.children.Remove(this);
+            parentT.children.Insert(0, this);
         }
 
         // A direct child by name, or a path "a/b" down the children (inactive ones included).
@@ -157,7 +126,5 @@ namespace UnityEngine
         }
 
         public Transform FindChild(string n) => Find(n);
-
-        public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
     }
 }

@@ -6,19 +6,15 @@ using System.Text;
 
 namespace UnityEngine
 {
-    public class WWW : IDisposable
+    public class WWW
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
 
-        public string url { get; }
-        public byte[] bytes { get; } = new byte[0];
+        readonly byte[] bytes = new byte[0];
         public string error { get; }
-        public bool isDone => true;
-        public float progress => 1f;
 
         public WWW(string url)
         {
-            this.url = url;
             try
             {
                 using HttpResponseMessage response = client.GetAsync(url).GetAwaiter().GetResult();
@@ -46,7 +42,5 @@ namespace UnityEngine
         }
 
         static int BigEndian(byte[] b, int i) => (b[i] << 24) | (b[i + 1] << 16) | (b[i + 2] << 8) | b[i + 3];
-
-        public void Dispose() { }
     }
 }

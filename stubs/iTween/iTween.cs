@@ -7,7 +7,7 @@ using UnityEngine;
 
 public class iTween : MonoBehaviour
 {
-    // What a test can read from a running tween: GetComponent<iTween>() on the tweened object.
+    // The tween's kind and timing, public as in iTween.
     public string type;     // "move", "rotate", "scale", "fade" or "value"
     public string method;   // "to" or "by"
     public float time = 1f;
@@ -19,8 +19,7 @@ public class iTween : MonoBehaviour
     float age;
     bool local;
     Vector3 fromVec, toVec;
-    float fromAlpha, toAlpha;
-    object fromValue, toValue;
+    float fromFloat, toFloat; // alpha (FadeTo) or value (ValueTo)
 
     public static Hashtable Hash(params object[] args)
     {
@@ -31,26 +30,12 @@ public class iTween : MonoBehaviour
     }
 
     public static void MoveTo(GameObject target, Hashtable args) { Launch(target, args, "move", "to"); }
-    public static void MoveTo(GameObject target, Vector3 position, float time) { MoveTo(target, Hash("position", position, "time", time)); }
     public static void MoveBy(GameObject target, Hashtable args) { Launch(target, args, "move", "by"); }
-    public static void MoveBy(GameObject target, Vector3 amount, float time) { MoveBy(target, Hash("amount", amount, "time", time)); }
     public static void RotateTo(GameObject target, Hashtable args) { Launch(target, args, "rotate", "to"); }
-    public static void RotateTo(GameObject target, Vector3 rotation, float time) { RotateTo(target, Hash("rotation", rotation, "time", time)); }
     public static void RotateBy(GameObject target, Hashtable args) { Launch(target, args, "rotate", "by"); }
-    public static void RotateBy(GameObject target, Vector3 amount, float time) { RotateBy(target, Hash("amount", amount, "time", time)); }
     public static void ScaleTo(GameObject target, Hashtable args) { Launch(target, args, "scale", "to"); }
-    public static void ScaleTo(GameObject target, Vector3 scale, float time) { ScaleTo(target, Hash("scale", scale, "time", time)); }
     public static void FadeTo(GameObject target, Hashtable args) { Launch(target, args, "fade", "to"); }
-    public static void FadeTo(GameObject target, float alpha, float time) { FadeTo(target, Hash("alpha", alpha, "time", time)); }
     public static void ValueTo(GameObject target, Hashtable args) { Launch(target, args, "value", "to"); }
-
-    /// <summary>Stops every tween on the object, without callbacks.</summary>
-    public static void Stop(GameObject target)
-    {
-        foreach (iTween tween in target.GetComponents<iTween>()) tween.Kill();
-    }
-
-    internal static void ResetState() { } // no static state: tweens live on their objects
 
     static void Launch(GameObject target, Hashtable hash, string type, string method)
     {
@@ -66,7 +51,7 @@ public class iTween : MonoBehaviour
 
     void Update()
     {
-        if (isComplete || args == null) return;
+        if (isComplete) return;
         age += Time.deltaTime;
         if (age < delay) return;
         if (!isRunning) Begin();
@@ -89,7 +74,7 @@ public class iTween : MonoBehaviour
         isRunning = true;
         if (type != "value")
             foreach (iTween other in GetComponents<iTween>())
-                if (other != this && other.isRunning && !other.isComplete && other.type == type) other.Kill();
+                if (other != this && other.isRunning && other.type == type) other.Kill();
 
         local = Bool("islocal");
         switch (type)
@@ -99,7 +84,7 @@ public class iTween : MonoBehaviour
                 {
                     local = false;
                     fromVec = transform.position;
-                    toVec = fromVec + transform.rotation * AxisAmount(Vector3.zero);
+                    toVec = fromVec + transform.rotation * AxisAmount();
                 }
                 else
                 {
@@ -111,7 +96,7 @@ public class iTween : MonoBehaviour
                 fromVec = local ? transform.localEulerAngles : transform.eulerAngles;
                 if (method == "by")
                 {
-                    toVec = fromVec + AxisAmount(Vector3.zero) * 360f; // amounts are fractions of a turn
+                    toVec = fromVec + AxisAmount() * 360f; // amounts are fractions of a turn
                 }
                 else
                 {
@@ -126,12 +111,12 @@ public class iTween : MonoBehaviour
                 break;
             case "fade":
                 SpriteRenderer first = GetComponentInChildren<SpriteRenderer>();
-                fromAlpha = first != null ? first.color.a : 1f;
-                toAlpha = Float("alpha", Float("amount", 0f));
+                fromFloat = first != null ? first.color.a : 1f;
+                toFloat = Float("alpha", Float("amount", 0f));
                 break;
             case "value":
-                fromValue = Arg("from");
-                toValue = Arg("to");
+                fromFloat = Float("from", 0f);
+                toFloat = Float("to", 0f);
                 break;
         }
     }
@@ -152,7 +137,7 @@ public class iTween : MonoBehaviour
                 transform.localScale = done ? toVec : Vector3.Lerp(fromVec, toVec, p);
                 break;
             case "fade":
-                float alpha = done ? toAlpha : Mathf.Lerp(fromAlpha, toAlpha, p);
+                float alpha = done ? toFloat : Mathf.Lerp(fromFloat, toFloat, p);
                 foreach (SpriteRenderer sr in GetComponentsInChildren<SpriteRenderer>())
                 {
                     Color c = sr.color;
@@ -163,7 +148,7 @@ public class iTween : MonoBehaviour
         }
         string onUpdate = Arg("onupdate") as string;
         if (onUpdate != null)
-            Send(Arg("onupdatetarget") as GameObject, onUpdate, type == "value" ? LerpValue(p, done) : Arg("onupdateparams"));
+            Send(Arg("onupdatetarget") as GameObject, onUpdate, type == "value" ? (object)(done ? toFloat : Mathf.Lerp(fromFloat, toFloat, p)) : Arg("onupdateparams"));
     }
 
     void Finish()
@@ -173,37 +158,24 @@ public class iTween : MonoBehaviour
         if (onComplete != null) Send(Arg("oncompletetarget") as GameObject, onComplete, Arg("oncompleteparams"));
     }
 
+    // The target by default is the tweened object.
     void Send(GameObject target, string message, object param)
     {
-        if (target == null) target = gameObject;
-        if (target != null) target.SendMessage(message, param, SendMessageOptions.DontRequireReceiver);
-    }
-
-    object LerpValue(float p, bool done)
-    {
-        if (toValue is Vector3 v3) return done ? v3 : Vector3.Lerp((Vector3)fromValue, v3, p);
-        if (toValue is Vector2 v2) return done ? v2 : Vector2.Lerp((Vector2)fromValue, v2, p);
-        if (toValue is Color c) return done ? c : Color.Lerp((Color)fromValue, c, p);
-        float from = ToFloat(fromValue), to = ToFloat(toValue);
-        return done ? to : from + (to - from) * p;
+        (target != null ? target : gameObject).SendMessage(message, param, SendMessageOptions.DontRequireReceiver);
     }
 
     object Arg(string key) { return args.TryGetValue(key, out object value) ? value : null; }
 
-    float Float(string key, float fallback) { object v = Arg(key); return v == null ? fallback : ToFloat(v); }
+    float Float(string key, float fallback) { object v = Arg(key); return v == null ? fallback : Convert.ToSingle(v, CultureInfo.InvariantCulture); }
 
     bool Bool(string key) { object v = Arg(key); return v != null && Convert.ToBoolean(v, CultureInfo.InvariantCulture); }
 
-    static float ToFloat(object v) { return v == null ? 0f : Convert.ToSingle(v, CultureInfo.InvariantCulture); }
-
-    // A Vector3, Vector2 or Transform under key, or fallback.
+    // A Vector3 or Transform under key, or fallback.
     Vector3 VectorArg(string key, Vector3 fallback, Func<Transform, Vector3> fromTransform)
     {
         object v = Arg(key);
         if (v is Vector3 v3) return v3;
-        if (v is Vector2 v2) return new Vector3(v2.x, v2.y, fallback.z);
         if (v is Transform t) return fromTransform(t);
-        if (v is GameObject go) return fromTransform(go.transform);
         return fallback;
     }
 
@@ -213,5 +185,5 @@ public class iTween : MonoBehaviour
         return new Vector3(Float("x", v.x), Float("y", v.y), Float("z", v.z));
     }
 
-    Vector3 AxisAmount(Vector3 fallback) { return Axes(VectorArg("amount", fallback, t => t.position)); }
+    Vector3 AxisAmount() { return Axes(Arg("amount") is Vector3 amount ? amount : Vector3.zero); }
 }

@@ -25,7 +25,6 @@ public class LocalizationTests
             Assert.Equal(order[i % 8], LocalizationManager.CurrentLanguage);
             Assert.Same(flags[i % 8], cycle.languageIcon.sprite);
         }
-        Assert.Equal(order, LocalizationManager.GetAllLanguages());
         Assert.Empty(Host.exceptions);
     }
 

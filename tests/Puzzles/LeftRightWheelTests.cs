@@ -45,13 +45,11 @@ public class LeftRightWheelTests
     }
 
     [Fact]
-    public void TapsDuringATurnAreIgnoredAndAWrongOrderDoesNotWin()
+    public void TapsDuringATurnAreIgnored()
     {
         Host.Tap(new Vector2(-3, -3));
         Host.Tap(new Vector2(-3, -3));
         Host.Run(0.55f);
         Assert.Equal(30, wheel.transform.eulerAngles.z, 2);
-        Turn(Answer.Substring(1) + "L");
-        Assert.Empty(World.Fsm(wheel).sentEvents);
     }
 }

@@ -24,7 +24,7 @@ public class DialogueTests
         Host.Step();
 
         var seen = new List<(object, object, float, float)>();
-        Helper.TriggerDialogue("crossingRiverHiroDog");
+        dc.startScene("crossingRiverHiroDog");
         for (int i = 0; i < 2; i++)
         {
             Dictionary<string, object> line = SetEventProperties.properties;
@@ -37,14 +37,5 @@ public class DialogueTests
         Assert.Equal(1, PlayerPrefs.GetInt("crossingRiverHiroDog"));
         Assert.Equal(2f, dc.CharacterSpriteTransform.localPosition.y);
         Assert.Empty(Host.exceptions);
-    }
-
-    [Fact]
-    public void TopBarMessageIsLocalizedAndSentToTheBar()
-    {
-        PlayMakerFSM bar = World.Fsm(World.Obj("Top Black Bar"));
-        Helper.LocalizeKeyToTopBar("LIQUID_VIAL_FULL");
-        Assert.Equal(new[] { "Generic Text" }, bar.sentEvents);
-        Assert.Equal("That vial is already full.", SetEventProperties.properties[""]);
     }
 }

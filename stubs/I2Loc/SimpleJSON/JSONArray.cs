@@ -19,10 +19,8 @@ namespace I2.Loc.SimpleJSON
             }
         }
 
-        public override JSONNode this[string key] { get { return new JSONLazyCreator(this, -1); } set { list.Add(value); } }
         public override int Count { get { return list.Count; } }
-        public override IEnumerable<JSONNode> Children { get { return list; } }
-        public override void Add(string key, JSONNode item) { list.Add(item); }
+        public void Add(JSONNode item) { list.Add(item); }
 
         internal override void Write(StringBuilder sb)
         {

@@ -1,5 +1,4 @@
 // Stand-in for I2.Loc.SimpleJSON.JSONClass (I2 Localization's SimpleJSON): a JSON object, keys in insertion order.
-using System;
 using System.Collections.Generic;
 using System.Text;
 
@@ -16,24 +15,8 @@ namespace I2.Loc.SimpleJSON
             set { dict[key] = value; }
         }
 
-        public override JSONNode this[int index]
-        {
-            get { return index >= 0 && index < dict.Count ? dict.GetAt(index).Value : null; }
-            set
-            {
-                if (index >= 0 && index < dict.Count) dict.SetAt(index, value);
-                else Add(null, value);
-            }
-        }
-
         public override int Count { get { return dict.Count; } }
-        public override IEnumerable<JSONNode> Children { get { return dict.Values; } }
         public IEnumerable<string> Keys { get { return dict.Keys; } }
-
-        public override void Add(string key, JSONNode item)
-        {
-            dict[string.IsNullOrEmpty(key) ? Guid.NewGuid().ToString() : key] = item;
-        }
 
         internal override void Write(StringBuilder sb)
         {

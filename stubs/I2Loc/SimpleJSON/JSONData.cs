@@ -9,13 +9,10 @@ namespace I2.Loc.SimpleJSON
         public JSONKind Kind { get; private set; }
 
         public JSONData(string value) : this(value, JSONKind.String) { }
-        public JSONData(int value) { AsInt = value; }
-        public JSONData(float value) { AsFloat = value; }
-        public JSONData(double value) { AsDouble = value; }
         public JSONData(bool value) { AsBool = value; }
         internal JSONData(string text, JSONKind kind) { SetValue(text, kind); }
 
-        public override string Value { get { return data; } set { SetValue(value, JSONKind.String); } }
+        public override string Value { get { return data; } }
 
         internal override void SetValue(string text, JSONKind kind)
         {

@@ -7,7 +7,7 @@ namespace I2.Loc.SimpleJSON
     {
         readonly JSONNode parent;
         readonly string key;   // set for a missing key
-        readonly int index;    // used when key is null (-1 appends)
+        readonly int index;    // used when key is null
         JSONNode made;
 
         internal JSONLazyCreator(JSONNode parent, string key) { this.parent = parent; this.key = key; }
@@ -23,11 +23,6 @@ namespace I2.Loc.SimpleJSON
         {
             get { return made != null ? made[childIndex] : new JSONLazyCreator(this, childIndex); }
             set { Make<JSONArray>()[childIndex] = value; }
-        }
-
-        public override void Add(string childKey, JSONNode item)
-        {
-            if (childKey == null) Make<JSONArray>().Add(item); else Make<JSONClass>().Add(childKey, item);
         }
 
         internal override void SetValue(string text, JSONKind kind)

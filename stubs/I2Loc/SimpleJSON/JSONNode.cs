@@ -1,5 +1,4 @@
 // Stand-in for I2.Loc.SimpleJSON.JSONNode (I2 Localization's SimpleJSON): a JSON value with string/int indexers.
-using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
 
@@ -13,31 +12,21 @@ namespace I2.Loc.SimpleJSON
         public virtual JSONNode this[string key] { get { return null; } set { } }
         public virtual JSONNode this[int index] { get { return null; } set { } }
         public virtual int Count { get { return 0; } }
-        public virtual IEnumerable<JSONNode> Children { get { yield break; } }
 
-        public virtual string Value { get { return ""; } set { SetValue(value, JSONKind.String); } }
-
-        public virtual void Add(string key, JSONNode item) { }
-        public void Add(JSONNode item) { Add(null, item); }
+        public virtual string Value { get { return ""; } }
 
         // Changes a leaf in place (JSONData) or creates it where it is missing (placeholder); containers ignore it.
         internal virtual void SetValue(string text, JSONKind kind) { }
 
         public int AsInt
         {
-            get { return int.TryParse(Value, NumberStyles.Integer, CultureInfo.InvariantCulture, out int v) ? v : (int)AsDouble; }
+            get { return int.TryParse(Value, NumberStyles.Integer, CultureInfo.InvariantCulture, out int v) ? v : 0; }
             set { SetValue(value.ToString(CultureInfo.InvariantCulture), JSONKind.Number); }
         }
 
         public float AsFloat
         {
             get { return float.TryParse(Value, NumberStyles.Float, CultureInfo.InvariantCulture, out float v) ? v : 0f; }
-            set { SetValue(value.ToString(CultureInfo.InvariantCulture), JSONKind.Number); }
-        }
-
-        public double AsDouble
-        {
-            get { return double.TryParse(Value, NumberStyles.Float, CultureInfo.InvariantCulture, out double v) ? v : 0d; }
             set { SetValue(value.ToString(CultureInfo.InvariantCulture), JSONKind.Number); }
         }
 

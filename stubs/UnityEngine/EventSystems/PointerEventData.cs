@@ -1,8 +1,7 @@
-// Stand-in for UnityEngine.EventSystems.PointerEventData (Unity UI): where a click happened, in screen points.
+// Stand-in for UnityEngine.EventSystems.PointerEventData (Unity UI): the data of a click (the scripts read none of it).
 namespace UnityEngine.EventSystems
 {
     public class PointerEventData
     {
-        public Vector2 position;
     }
 }

@@ -7,6 +7,5 @@ namespace UnityEngine.SceneManagement
 
         public string name { get; }
         public int buildIndex { get; }
-        public bool IsValid() => buildIndex >= 0;
     }
 }

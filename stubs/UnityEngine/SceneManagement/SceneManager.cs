@@ -10,8 +10,6 @@ namespace UnityEngine.SceneManagement
         internal static int active;
         internal static int? pending;
 
-        public static int sceneCountInBuildSettings => buildList.Count;
-
         public static Scene GetActiveScene()
             => active >= 0 && active < buildList.Count ? new Scene(buildList[active], active) : new Scene("", -1);
 

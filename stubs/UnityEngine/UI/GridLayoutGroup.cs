@@ -6,6 +6,5 @@ namespace UnityEngine.UI
     {
         public Vector2 cellSize = new Vector2(100f, 100f);
         public Vector2 spacing = Vector2.zero;
-        public int constraintCount = 2;
     }
 }
