@@ -345,12 +345,12 @@ public class ArtModelController : MonoBehaviour {
 			expectedMinLimit = 360 + expectedMinLimit ;
 		}
 		
-		// Here the window crosses 0. Example: expected 10 with tolerance 15 accepts above 345 or
-		// up to 25.
-		if (expectedAngle <= variance) {
+		// Here the window crosses 0. Example: expected 10 with tolerance 15 accepts 355 and above
+		// or up to 25.
+		if (expectedAngle < variance) {
 			
 			{
-				if (InputAngle > (360 - variance)) {
+				if (InputAngle >= expectedMinLimit) {
 					return true ;
 				} else {
 					return (InputAngle <= expectedMaxLimit);		

@@ -164,7 +164,7 @@ public class CrossPromoController : MonoBehaviour {
     {
         Vector2 oldSize = trans.rect.size;
         Vector2 deltaSize = newSize - oldSize;
-        trans.sizeDelta = deltaSize;
+        trans.sizeDelta += deltaSize;
         trans.offsetMin = new Vector2(0, trans.offsetMin.y);
         trans.offsetMax = new Vector2(0, trans.offsetMax.y);
     }

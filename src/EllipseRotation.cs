@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Moves the object round an ellipse about the centre that SetEllipseCenter takes.
+/// Moves the object round an ellipse about its parent's position, taken by SetEllipseCenter.
 /// </summary>
 public class EllipseRotation : MonoBehaviour
 {
@@ -12,10 +12,10 @@ public class EllipseRotation : MonoBehaviour
     private Vector3 center;
     private float angle;
 
-    // The current position becomes the centre.
+    // The parent's position (the thumbnail the highlight was just parented to) becomes the centre.
     public void SetEllipseCenter()
     {
-        center = transform.position;
+        center = transform.parent.position;
         angle = 0f;
     }
 

@@ -38,9 +38,7 @@ public class LevelSelectThumbnail : MonoBehaviour {
                 Invoke("SpawnFx", 1f);
             }
         } else if (nextLevelToLoad > lastCheckpoint) {
-            // Both other cases disable taps on this thumbnail.
-            Collider2D col = gameObject.GetComponent<Collider2D>();
-            col.enabled = false;
+            // A finished checkpoint stays tappable, to be replayed; a locked one takes no taps.
         } else {
             Collider2D col = gameObject.GetComponent<Collider2D>();
             col.enabled = false;

@@ -13,12 +13,10 @@ public class LocalizeHide : MonoBehaviour {
   }
 
   /// <summary>
-  /// Acts only when the language is English. For other languages the renderer keeps its last state.
+  /// Hides the renderer when hideIfEnglish is set and the language is English; shows it otherwise.
   /// </summary>
   void CheckIfHide () {
-    if(LocalizationManager.CurrentLanguage.Equals("English")) {
-      Hide(hideIfEnglish);
-    }
+    Hide(hideIfEnglish && LocalizationManager.CurrentLanguage.Equals("English"));
   }
 
   void Hide(Boolean isHide) {

@@ -33,8 +33,8 @@ public class MatchingPuzzleManager : MonoBehaviour {
 	void CheckIfWin() {
 		Helper.PlayAudioIfSoundOn(matchSound);
 		
-		// With 9 pieces this asks for 4 matches; with 8 pieces, 3.
-		int pairs = (pieces.Length-1)/2;
+		// With 8 or 9 pieces this asks for 4 matches.
+		int pairs = pieces.Length/2;
 		if (numberOfMatches >= pairs) {
 			GetComponent<PlayMakerFSM>().SendEvent("won");
 			Debug.Log ("Correct");

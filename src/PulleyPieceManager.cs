@@ -62,6 +62,7 @@ public class PulleyPieceManager : MonoBehaviour {
 			lastPiece = piece;
 			// Start index 0 clears the whole path, including the source entry.
 			RemoveConnectionsFromHereTillEnd (piece.color, 0);
+			correctDict [piece.color] = false;
 
 			// The path was just emptied, so the source becomes its first entry.
 			if (correspondingConnections.Count < 1) {
@@ -137,8 +138,8 @@ public class PulleyPieceManager : MonoBehaviour {
 				if (piece.color.Equals (originalPiece.color)) {
 					originalPiece.EndTouch ();
 					// Reaching the other source of this colour completes it. Coming back into the
-					// starting source does nothing.
-					if (!piece.Equals (originalPiece)) {
+					// starting source (the path's first entry) does nothing.
+					if (!piece.Equals (connections [originalPiece.color] [0])) {
 						AddPieceToSelectedPieceConnection (piece);
 						correctDict [piece.color] = true;
 						Debug.Log ("Increment correct");

@@ -26,9 +26,9 @@ public class RotatePiece : MonoBehaviour {
 		// used only for non wheels
 		for (int i = 0; i < rotations.Length; i++) {
 			float zAngle = transform.eulerAngles.z;
-			// The match needs exact float equality. The last matching entry wins. If nothing
-			// matches, both indices stay 0.
-			if (zAngle == rotations[i]) {
+			// Angles match within a small tolerance, so -90 matches 270. The last matching entry
+			// wins. If nothing matches, both indices stay 0.
+			if (Mathf.Abs(Mathf.DeltaAngle(zAngle, rotations[i])) < 0.01f) {
 				currentRotationIndex = i;
 				originalRotationIndex = i;
 				Debug.Log("Current & Original rotation index: " + i);

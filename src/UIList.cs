@@ -22,7 +22,7 @@ public abstract class UIList<T> : MonoBehaviour where T : Component
         for (int i = 0; i < count; i++)
         {
             T cell = Instantiate(cellPrefab);
-            cell.transform.SetParent(content);
+            cell.transform.SetParent(content, false);
             cells.Add(cell);
             UpdateCell(i, cell);
         }

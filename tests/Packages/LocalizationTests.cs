@@ -40,6 +40,6 @@ public class LocalizationTests
         LocalizationManager.CurrentLanguage = "English";
         Assert.False(sr.enabled);
         LocalizationManager.CurrentLanguage = "Korean";
-        Assert.False(sr.enabled);
+        Assert.True(sr.enabled);
     }
 }

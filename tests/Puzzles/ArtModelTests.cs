@@ -4,9 +4,7 @@ using Xunit;
 
 public class ArtModelTests
 {
-    class Room : MonoBehaviour { public int completed; void PuzzleComplete() => completed++; }
-
-    readonly Room room;
+    readonly PlayMakerFSM room;
     readonly GameObject mannequin;
     readonly Transform[] joints = new Transform[5];
     readonly ReferenceColliderBehaviour[] slots = new ReferenceColliderBehaviour[5];
@@ -22,7 +20,8 @@ public class ArtModelTests
     public ArtModelTests()
     {
         World.New();
-        room = World.Obj("Room").AddComponent<Room>();
+        room = World.Fsm(World.Obj("Room"));
+        room.gameObject.AddComponent<PuzzleRoom>();
         GameObject ctrlGo = World.Obj("ArtModel", 0, 0, room.transform);
         mannequin = World.Obj("Mannequin", 0, 1);
         string[] names = { "ReferenceFaceCollider", "ReferenceLeftArmCollider", "ReferenceRightArmCollider", "ReferenceLeftLegCollider", "ReferenceRightLegCollider" };
@@ -106,7 +105,12 @@ public class ArtModelTests
         Turn(1, 45);
         Assert.Equal(45, joints[1].localEulerAngles.z, 1);
         Assert.True(mannequin.activeSelf);
+        // The right arm at 348 is 22 degrees off a required 10 (tolerance 15): refused until it is turned back.
+        papers[0].RequiredRightArmAngle = 10;
+        Turn(2, -12);
         Turn(1, 45);
+        Assert.True(mannequin.activeSelf);
+        Turn(2, 12);
         Assert.False(mannequin.activeSelf);
         Assert.False(papers[0].GetComponent<SpriteRenderer>().enabled);
         Assert.False(papers[0].GetComponent<Collider2D>().enabled);
@@ -133,9 +137,9 @@ public class ArtModelTests
         Fill(happy);
         Turn(1, 90);
         Assert.Equal(1, asides[2].childCount);
-        Assert.Equal(0, room.completed);
+        Assert.Empty(room.sentEvents);
         Host.Run(1.1f);
-        Assert.Equal(1, room.completed);
+        Assert.Equal(new[] { "won" }, room.sentEvents);
         Assert.Empty(Host.exceptions);
     }
 }

@@ -3,12 +3,10 @@ using Xunit;
 
 public class MarblesTests
 {
-    class Room : MonoBehaviour { public int completed; void PuzzleComplete() => completed++; }
-
     // A solution down to five pegs: each word is the row and column of a peg, then of the hole it jumps into.
     const string Solution = "1333 2123 0222 0402 2321 2022 2404 2624 3212 0222 3032 3212 3432 3634 " +
         "3414 0424 4222 1232 4042 4222 4442 4644 5232 2242 5434 2444 6343";
-    readonly Room room;
+    readonly PlayMakerFSM room;
     readonly MarblesBoard board;
 
     // The 7x7 board of the scene: holes Marble<row><column> one unit apart, centre at (0, 0); pegs in every
@@ -16,7 +14,8 @@ public class MarblesTests
     public MarblesTests()
     {
         World.New();
-        room = World.Obj("room").AddComponent<Room>();
+        room = World.Fsm(World.Obj("room"));
+        room.gameObject.AddComponent<PuzzleRoom>();
         GameObject b = World.Obj("board", 0, 0, room.transform);
         for (int r = 0; r < 7; r++)
             for (int c = 0; c < 7; c++)
@@ -51,7 +50,7 @@ public class MarblesTests
         foreach (string move in Solution.Split(' ')) Jump(move);
         Assert.Equal(5, board.RemainingPegCount);
         Assert.Equal(5, Object.FindObjectsOfType<PegBehaviour>().Length);
-        Assert.Equal(1, room.completed);
+        Assert.Equal(new[] { "won" }, room.sentEvents);
         Assert.Empty(Host.exceptions);
     }
 
@@ -76,7 +75,7 @@ public class MarblesTests
         }
         Assert.Equal(31, board.RemainingPegCount);
         Assert.False(board.grid[2, 3].IsOccupied);
-        Assert.Equal(0, room.completed);
+        Assert.Empty(room.sentEvents);
         Assert.Empty(Host.exceptions);
     }
 }

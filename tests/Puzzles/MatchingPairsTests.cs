@@ -7,7 +7,7 @@ public class MatchingPairsTests
     readonly MatchingPuzzleManager mm;
     readonly GameObject[] cards = new GameObject[5];
 
-    // Two pairs (ids 1 and 2) and an odd card out (id 9): (5 - 1) / 2 = 2 matches win.
+    // Two pairs (ids 1 and 2) and an odd card out (id 9): 5 / 2 = 2 matches win.
     public MatchingPairsTests()
     {
         World.New();
@@ -34,6 +34,8 @@ public class MatchingPairsTests
     [Fact]
     public void MatchedPairsMeetInTheMiddleVanishAndWin()
     {
+        // Without the odd card out: two pairs, and both are needed.
+        Object.DestroyImmediate(cards[4]);
         Host.Step();
         Tap(0, 2);
         Assert.Equal(new Vector3(-2, 0, 0), cards[0].transform.position);

@@ -50,9 +50,17 @@ public class PulleyTests
     [Fact]
     public void BothColoursJoinedOverEveryCellWin()
     {
+        // Out of a source, lifted, then continued back into the same source: no join.
+        Stroke("00", "10");
+        Stroke("10", "00");
+        Assert.Null(Last("10"));
         Host.Drag(cells["00"].transform.position, cells["20"].transform.position);
         Assert.Equal("activate", Last("10"));
+        // Restarted and drawn part way, violet is no longer joined.
+        Stroke("00", "10");
         Stroke("01", "02", "12", "11", "21", "22");
+        Assert.Empty(World.Fsm(manager).sentEvents);
+        Stroke("10", "20");
         Assert.Equal("VVVYYYYYY", Colours());
         Assert.Equal(7, manager.transform.childCount - 9);
         Assert.Equal(new[] { "won" }, World.Fsm(manager).sentEvents);

@@ -50,18 +50,20 @@ public class RotatePiecesTests
     public void WheelsBounceDialsWrapAndResetRestoresTheStart()
     {
         rm.preventWonEvent = true;
+        // The dial starts at its answer, 90, which its rotation reads back as 89.99999.
+        dial.transform.eulerAngles = new Vector3(0, 0, 90);
         Host.Step();
         Assert.Equal(60, Tap(wheel, 2), 2);
         Assert.Equal(0, Tap(wheel, 2), 2);
-        Assert.Equal(0, Tap(dial, 4), 2);
-        Assert.Equal(90, Tap(dial), 2);
+        Assert.Equal(180, Tap(dial), 2);
+        Assert.Equal(90, Tap(dial, 3), 2);
         Tap(wheel);
         Assert.Equal(2, rm.numberCorrect);
         Assert.Empty(World.Fsm(manager).sentEvents);
         rm.ResetPuzzle();
         Host.Run(1.1f);
-        Assert.Equal(0, rm.numberCorrect);
-        Assert.Equal(0, dial.transform.eulerAngles.z, 2);
+        Assert.Equal(1, rm.numberCorrect);
+        Assert.Equal(90, dial.transform.eulerAngles.z, 2);
         Assert.Equal(0, wheel.transform.eulerAngles.z, 2);
     }
 }

@@ -17,13 +17,17 @@ public class ItemTests
         cell.Title = prefab.AddComponent<Text>();
         ScrollList list = World.Obj("List").AddComponent<ScrollList>();
         list.cellPrefab = cell;
-        list.content = World.Obj("Content").transform;
+        // The content sits in a canvas scaled to the screen.
+        GameObject canvas = World.Obj("Canvas");
+        list.content = World.Obj("Content", 0, 0, canvas.transform).transform;
+        canvas.transform.localScale = new Vector3(0.5f, 0.5f, 1);
         list.OnCreateList();
         list.OnCreateList();
         Host.Step();
         Assert.Equal(10, list.content.childCount);
         Assert.Equal("Cell: 0", list.content.GetChild(0).GetComponent<ScrollCell>().Title.text);
         Assert.Equal("Cell: 9", list.content.GetChild(9).GetComponent<ScrollCell>().Title.text);
+        Assert.Equal(Vector3.one, list.content.GetChild(0).localScale);
         Assert.Equal("", cell.Title.text);
     }
 

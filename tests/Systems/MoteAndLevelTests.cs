@@ -81,6 +81,7 @@ public class MoteAndLevelTests
         fx.AddComponent<EllipseRotation>();
         LevelSelectThumbnail done = Thumb(2, 4, -3), current = Thumb(5, 7, 0), locked = Thumb(8, 10, 3);
         current.highlightFx = fx;
+        current.transform.position = new Vector3(0, -3, 0);
         LevelSelectThumbnail back = Thumb(5, 7, 0);
         back.footstepFade = World.Obj("footsteps");
         back.footstepFade.SetActive(false);
@@ -89,19 +90,26 @@ public class MoteAndLevelTests
         Assert.True(back.footstepFade.activeSelf);
         Assert.Null(current.GetComponentInChildren<EllipseRotation>());
         Host.Run(0.2f);
-        Vector3 p = current.GetComponentInChildren<EllipseRotation>().transform.position;
+        Transform highlight = current.GetComponentInChildren<EllipseRotation>().transform;
+        Vector3 p = highlight.position;
         Host.Step();
-        Assert.NotEqual(p, current.GetComponentInChildren<EllipseRotation>().transform.position);
-        Assert.False(done.GetComponent<Collider2D>().enabled);
+        Assert.NotEqual(p, highlight.position);
+        // It circles the current thumbnail, within the ellipse's radii (1 and 0.5).
+        Assert.InRange(highlight.position.x, -1.01f, 1.01f);
+        Assert.InRange(highlight.position.y, -3.51f, -2.49f);
+        Assert.True(done.GetComponent<Collider2D>().enabled);
         Assert.False(locked.GetComponent<Collider2D>().enabled);
 
-        Host.Tap(new Vector2(-3, 0));
         Host.Tap(new Vector2(3, 0));
         Assert.Empty(fade.sentEvents);
-        Host.Tap(Vector2.zero);
+        Host.Tap(new Vector2(0, -3));
         Assert.Equal(new[] { "activate" }, fade.sentEvents);
         Assert.Equal(5, SetEventProperties.properties["loadLevelInt"]);
-        Assert.Equal(new[] { "LoadingNewLevel" }, GameAnalytics.designEvents);
-        Assert.Equal(5f, GameAnalytics.designEventValues[0]);
+        // A finished checkpoint is replayed from its first level.
+        Host.Tap(new Vector2(-3, 0));
+        Assert.Equal(new[] { "activate", "activate" }, fade.sentEvents);
+        Assert.Equal(2, SetEventProperties.properties["loadLevelInt"]);
+        Assert.Equal(new[] { "LoadingNewLevel", "LoadingOldLevel" }, GameAnalytics.designEvents);
+        Assert.Equal(new float?[] { 5, 2 }, GameAnalytics.designEventValues);
     }
 }

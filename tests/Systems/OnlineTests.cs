@@ -77,7 +77,7 @@ public class OnlineTests : IDisposable
         cp.jsonText = new TextAsset("{}");
         cp.header = World.Obj("Header").AddComponent<RectTransform>();
         cp.grid = World.Obj("Grid");
-        cp.grid.AddComponent<RectTransform>().sizeDelta = new Vector2(300, 0);
+        cp.grid.AddComponent<RectTransform>().sizeDelta = new Vector2(300, 100);
         cp.crossPromoButton = World.Obj("PromoButton");
         cp.crossPromoButton.SetActive(false);
         return cp;
