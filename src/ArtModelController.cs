@@ -344,10 +344,15 @@ public class ArtModelController : MonoBehaviour {
 		{
 			expectedMinLimit = 360 + expectedMinLimit ;
 		}
+
+		if(expectedMaxLimit > 360)
+		{
+			expectedMaxLimit = expectedMaxLimit - 360 ;
+		}
 		
 		// Here the window crosses 0. Example: expected 10 with tolerance 15 accepts 355 and above
-		// or up to 25.
-		if (expectedAngle < variance) {
+		// or up to 25; expected 350 accepts 335 and above or up to 5.
+		if (expectedAngle < variance || expectedAngle + variance > 360) {
 			
 			{
 				if (InputAngle >= expectedMinLimit) {

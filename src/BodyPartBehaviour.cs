@@ -41,9 +41,6 @@ public class BodyPartBehaviour : MonoBehaviour {
 		originalRotation = transform.localRotation;
 		overlappingColliders = new List<ReferenceColliderBehaviour> ();	
 		IsPartSnapped = false;
-
-		touchOrMouseListener = InputEventNS.InputEvent.AddListenerTouchOrMouse ( TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd, 1f );
-
 	}
 
 	void TouchOrMouseStart (InputEventNS.InputHandler handler)
@@ -181,6 +178,11 @@ public class BodyPartBehaviour : MonoBehaviour {
 			if(attachingCollider != null)
 				other.gameObject.GetComponent<ScrewDriverBehaviour>().RemovedOverLappingCollider(attachingCollider);
 		}
+	}
+
+	void OnEnable ()
+	{
+		touchOrMouseListener = InputEventNS.InputEvent.AddListenerTouchOrMouse ( TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd, 1f );
 	}
 
 	void OnDisable ()

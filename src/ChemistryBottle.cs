@@ -28,8 +28,6 @@ public class ChemistryBottle : MonoBehaviour {
 			GetComponent<Renderer>().enabled = false;
 			GetComponent<Collider2D>().enabled = false;
 		}
-
-		touchOrMouseListener = InputEventNS.InputEvent.AddListenerTouchOrMouse(TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd, 1f);
 	}
 
 	void TouchOrMouseStart(InputEventNS.InputHandler handler) {
@@ -65,6 +63,10 @@ public class ChemistryBottle : MonoBehaviour {
 	public void ReturnToOriginalPosition() {
 		transform.localPosition = originalPosition;
 		transform.localRotation = originalRotation;
+	}
+
+	void OnEnable() {
+		touchOrMouseListener = InputEventNS.InputEvent.AddListenerTouchOrMouse(TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd, 1f);
 	}
 
 	void OnDisable() {

@@ -21,6 +21,8 @@ public class ChemistryManager : MonoBehaviour
 
     ChemistryBottle bottleToTurnOn;
 
+    private bool isPouring;
+
     // Use this for initialization
     void Start()
     {
@@ -37,10 +39,14 @@ public class ChemistryManager : MonoBehaviour
 
     /// <summary>
     /// The most recently placed bottle comes off first: right before left, so left is never empty
-    /// while right is filled.
+    /// while right is filled. No bottle comes off while they pour; PourComplete takes both off.
     /// </summary>
     public void BottleTargetTapped()
     {
+        if (isPouring)
+        {
+            return;
+        }
         if (rightBottle != null)
         {
             rightBottle.ReturnToOriginalPosition();
@@ -95,6 +101,7 @@ public class ChemistryManager : MonoBehaviour
 
     void Pour()
     {
+        isPouring = true;
         // RotateBy amounts are fractions of a full turn, so 0.5 tilts each bottle 180 degrees. The
         // right bottle waits 0.5 s for the left, so PourComplete fires about 1 s after the second
         // drop.
@@ -109,6 +116,7 @@ public class ChemistryManager : MonoBehaviour
     /// </summary>
     void PourComplete()
     {
+        isPouring = false;
         List<BottleType> types = new List<BottleType>();
         types.Add(leftBottle.bottleType);
         types.Add(rightBottle.bottleType);

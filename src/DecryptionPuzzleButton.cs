@@ -23,7 +23,6 @@ public class DecryptionPuzzleButton : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-        touchOrMouseListener = InputEvent.AddListenerTouchOrMouse (TouchOrMouseStart, null, TouchOrMouseEnd);
         sprite = this.GetComponent<SpriteRenderer>();
 
         // isActive starts false, so every cell starts hidden.
@@ -60,6 +59,10 @@ public class DecryptionPuzzleButton : MonoBehaviour {
 
             
         }
+    }
+
+    void OnEnable() {
+        touchOrMouseListener = InputEvent.AddListenerTouchOrMouse (TouchOrMouseStart, null, TouchOrMouseEnd);
     }
 
     void OnDisable() {

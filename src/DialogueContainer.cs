@@ -98,6 +98,9 @@ public class DialogueContainer : MonoBehaviour
 					}
 				}
 			}
+		} else {
+			// An unknown scene has no lines, so the dialogue ends at once.
+			sceneArray = new Dictionary<string, object>[0];
 		}
 
 

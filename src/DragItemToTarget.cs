@@ -17,8 +17,6 @@ public class DragItemToTarget : MonoBehaviour {
 	void Start () {
 		originalLocalPosition = gameObject.transform.localPosition;
 		cachedSortingLayer = GetComponent<SpriteRenderer>().sortingLayerName;
-		// Registers the start, move and end callbacks; OnDisable removes them.
-		touchOrMouseListener = InputEventNS.InputEvent.AddListenerTouchOrMouse (TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd, 1f);
 	}
 
 	private void TouchOrMouseStart(InputEventNS.InputHandler handler)
@@ -91,6 +89,12 @@ public class DragItemToTarget : MonoBehaviour {
 		}
 	}
 	
+	void OnEnable()
+	{
+		// Registers the start, move and end callbacks; OnDisable removes them.
+		touchOrMouseListener = InputEventNS.InputEvent.AddListenerTouchOrMouse (TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd, 1f);
+	}
+
 	void OnDisable() 
 	{
 		InputEventNS.InputEvent.RemoveListener (touchOrMouseListener);

@@ -22,7 +22,7 @@ public class ElevatorManager : MonoBehaviour
 	public GameObject incorrectSwapOnTargetDoor;
 	public AudioClip elevatorDoorOpen;
 
-	void Start () 
+	void OnEnable () 
 	{
 		touchOrMouseListener = InputEventNS.InputEvent.AddListenerTouchOrMouse (TouchOrMouseStart, null, null, 1f);
 	}

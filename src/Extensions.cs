@@ -10,14 +10,15 @@ public static class Extensions
 		int n = list.Count;
 		while (n > 1)
 		{
-		    byte[] box = new byte[1];
+		    byte[] box = new byte[4];
 		    do provider.GetBytes(box);
-		    while (!(box[0] < n * (Byte.MaxValue / n)));
-		    int k = (box[0] % n);
+		    while (!(BitConverter.ToUInt32(box, 0) < n * (UInt32.MaxValue / n)));
+		    int k = (int)(BitConverter.ToUInt32(box, 0) % n);
 		    n--;
 		    T value = list[k];
 		    list[k] = list[n];
 		    list[n] = value;
 		}
+		provider.Dispose();
     }
 }

@@ -14,8 +14,6 @@ public class HanoiPiece : MonoBehaviour {
     // Use this for initialization
     void Start () {
         manager = hanoiManagerGameObject.GetComponent<HanoiManager>();
-        // Registered once in Start and removed in OnDisable.
-        touchOrMouseListener = InputEventNS.InputEvent.AddListenerTouchOrMouse(TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd, 1f);
 
 
     }
@@ -64,6 +62,12 @@ public class HanoiPiece : MonoBehaviour {
             }
             isTouched = false;
         }
+    }
+
+    private void OnEnable()
+    {
+        // Registered on each enable and removed in OnDisable.
+        touchOrMouseListener = InputEventNS.InputEvent.AddListenerTouchOrMouse(TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd, 1f);
     }
 
     private void OnDisable()

@@ -185,9 +185,9 @@ public class HintManager : MonoBehaviour
             displayedHints.Add(hintGameObject);
 
             Vector2 delta = scrollContent.GetComponent<RectTransform>().sizeDelta;
-            // Height follows index i, not the number shown. With cell 100, spacing 10 and i = 2 it
+            // Height follows the number of rows shown. With cell 100, spacing 10 and a third row it
             // is 330.
-            delta = new Vector2(delta.x, grid.cellSize.y * (i + 1) + (grid.spacing.y * (i + 1)));
+            delta = new Vector2(delta.x, grid.cellSize.y * (hintCountOnScreenThusFar + 1) + (grid.spacing.y * (hintCountOnScreenThusFar + 1)));
             scrollContent.GetComponent<RectTransform>().sizeDelta = delta;
 
             hintGameObject.transform.SetParent(scrollContent);

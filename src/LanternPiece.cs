@@ -28,7 +28,6 @@ public class LanternPiece : MonoBehaviour {
     // This is the world rotation, and ReturnToOriginalPosition restores it as a world rotation.
     originalLocalRotation = this.gameObject.transform.rotation;
     originalSprite = this.gameObject.GetComponent<SpriteRenderer>().sprite;
-    touchOrMouseListener = InputEvent.AddListenerTouchOrMouse(TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd, 1f);
   }
 
   InputHandler touchOrMouseListener;
@@ -101,6 +100,11 @@ public class LanternPiece : MonoBehaviour {
       manager.RemovePieceAtTarget(hitTargetOn);
       hitTargetOn = null;
     }
+  }
+
+  void OnEnable()
+  {
+    touchOrMouseListener = InputEvent.AddListenerTouchOrMouse(TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd, 1f);
   }
 
   void OnDisable()

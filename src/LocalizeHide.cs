@@ -6,7 +6,7 @@ public class LocalizeHide : MonoBehaviour {
 
   public bool hideIfEnglish;
 
-  void Start () {
+  void OnEnable () {
     // Re-checks on every language change. The handler is removed in OnDisable.
     LocalizationManager.OnLocalizeEvent += CheckIfHide;
     CheckIfHide();

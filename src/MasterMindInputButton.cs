@@ -14,7 +14,7 @@ public class MasterMindInputButton : MonoBehaviour {
 	InputHandler touchOrMouseListener;
 
 	// Use this for initialization
-	void Start () {
+	void OnEnable () {
 		touchOrMouseListener = InputEvent.AddListenerTouchOrMouse(TouchOrMouseStart, null, TouchOrMouseEnd);
 	}
 

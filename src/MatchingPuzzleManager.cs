@@ -48,12 +48,15 @@ public class MatchingPuzzleManager : MonoBehaviour {
 	MatchingPuzzlePiece matchingPiece2;
 	
 	/// <summary>
-	/// Only piece1's tween has the callback, so each pair is counted once. A second match started
-	/// before the callback replaces the stored pieces.
+	/// Only piece1's tween has the callback, so each pair is counted once. A matched pair takes no
+	/// more taps, and the move callback gets its own pair, so a second match before it ends hides
+	/// the right pieces.
 	/// </summary>
 	void Match(MatchingPuzzlePiece piece1, MatchingPuzzlePiece piece2) {
 		matchingPiece1 = piece1;
 		matchingPiece2 = piece2;
+		piece1.GetComponent<Collider2D>().enabled = false;
+		piece2.GetComponent<Collider2D>().enabled = false;
 		if (fadeOutInsteadOfMatching) {
 			//Fade
 			iTween.FadeTo(piece1.gameObject, iTween.Hash("alpha", .3, "time", 1.0, "onCompleteTarget", gameObject, "onComplete", "PieceFaded"));
@@ -61,7 +64,7 @@ public class MatchingPuzzleManager : MonoBehaviour {
 		} else {
 			//Match
 			Vector3 middle = Vector3.Lerp(piece1.gameObject.transform.position, piece2.gameObject.transform.position, .5f);
-			iTween.MoveTo(piece1.gameObject, iTween.Hash("position", middle, "time", .5, "onCompleteTarget", gameObject, "onComplete", "PieceMoved"));
+			iTween.MoveTo(piece1.gameObject, iTween.Hash("position", middle, "time", .5, "onCompleteTarget", gameObject, "onComplete", "PieceMoved", "onCompleteParams", new MatchingPuzzlePiece[] { piece1, piece2 }));
 			iTween.MoveTo(piece2.gameObject, iTween.Hash("position", middle, "time", .5));
 		}
 		
@@ -76,10 +79,12 @@ public class MatchingPuzzleManager : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// iTween calls this by its name string; it hides the stored pair after both reach the
+	/// iTween calls this by its name string; it hides the pair it is given after both reach the
 	/// midpoint.
 	/// </summary>
-	void PieceMoved() {
+	void PieceMoved(MatchingPuzzlePiece[] pair) {
+		matchingPiece1 = pair[0];
+		matchingPiece2 = pair[1];
 		matchingPiece1.GetComponent<Renderer>().enabled = false;
 		matchingPiece1.GetComponent<Collider2D>().enabled = false;
 		matchingPiece2.GetComponent<Renderer>().enabled = false;

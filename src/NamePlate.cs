@@ -53,9 +53,6 @@ public class NamePlate : MonoBehaviour
         originalLocalRotation = gameObject.transform.rotation;
         originalLocalScale = gameObject.transform.localScale;
         originalSprite = gameObject.GetComponent<SpriteRenderer>().sprite;
-
-        touchOrMouseListener = InputEvent.AddListenerTouchOrMouse(TouchOrMouseStart, TouchOrMouseChange, 
-            TouchOrMouseEnd, 1.0f);
     }
 
     void TouchOrMouseStart(InputHandler handler)
@@ -94,7 +91,10 @@ public class NamePlate : MonoBehaviour
     {
         if (isTouched)
         {
-            GetComponent<SpriteRenderer>().sortingLayerName = "Default";
+            if (defaultSortingLayerWhenDragging)
+            {
+                GetComponent<SpriteRenderer>().sortingLayerName = "Default";
+            }
 
             InputHandlerPointer pointer = (InputHandlerPointer)handler;
             // No check for inputEvent.eventSubType needed here, as it's already made in the InputHandler
@@ -204,9 +204,12 @@ public class NamePlate : MonoBehaviour
         }
     }
 
-    /// <summary>
-    /// Start runs only once, so the input listener is not added again if the plate is re-enabled.
-    /// </summary>
+    void OnEnable()
+    {
+        touchOrMouseListener = InputEvent.AddListenerTouchOrMouse(TouchOrMouseStart, TouchOrMouseChange, 
+            TouchOrMouseEnd, 1.0f);
+    }
+
     void OnDisable()
     {
         InputEvent.RemoveListener(touchOrMouseListener);

@@ -21,8 +21,6 @@ public class PegBehaviour : MonoBehaviour {
 
 	void Start () {
 		collidersList = new List<MarbleCollider> ();
-
-		touchOrMouseListener = InputEvent.AddListenerTouchOrMouse(TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd);
 	}
 
 	public void AddOverLappingCollider(MarbleCollider mar){
@@ -86,6 +84,10 @@ public class PegBehaviour : MonoBehaviour {
 			}
 			Debug.Log ("Peg Touch Ended");
 		}
+	}
+
+	void OnEnable(){
+		touchOrMouseListener = InputEvent.AddListenerTouchOrMouse(TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd);
 	}
 
 	void OnDisable(){

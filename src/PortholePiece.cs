@@ -34,8 +34,6 @@ public class PortholePiece : MonoBehaviour {
 		// transform.rotation, so both sides use world rotation.
 		originalLocalRotation = gameObject.transform.rotation;
     originalSprite = gameObject.GetComponent<SpriteRenderer>().sprite;
-
-    touchOrMouseListener = InputEvent.AddListenerTouchOrMouse(TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd, 1);
   }
 
   private void TouchOrMouseStart(InputHandler handler) {
@@ -114,6 +112,10 @@ public class PortholePiece : MonoBehaviour {
 			manager.RecalculateRotation ();
 		}
 	}
+
+  void OnEnable() {
+    touchOrMouseListener = InputEvent.AddListenerTouchOrMouse(TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd, 1);
+  }
 
   void OnDisable() {
     InputEvent.RemoveListener(touchOrMouseListener);

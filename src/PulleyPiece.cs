@@ -38,8 +38,6 @@ public class PulleyPiece : MonoBehaviour {
 
 	// Use this for initialization
 	void Awake () {
-    touchOrMouseListener = InputEvent.AddListenerTouchOrMouse(TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd, 1);
-
     // Each index is one digit, so grids go up to 10x10. For example, name "32" gives column 3 and
     // row 2. A non-digit gives 0, because TryParse zeroes its out value on failure.
     int.TryParse(name[0].ToString(), out column);
@@ -109,6 +107,10 @@ public class PulleyPiece : MonoBehaviour {
 
   private void TouchOrMouseEnd(InputHandler handler) {
     EndTouch();
+  }
+
+  void OnEnable() {
+    touchOrMouseListener = InputEvent.AddListenerTouchOrMouse(TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd, 1);
   }
 
   void OnDisable() {

@@ -24,8 +24,6 @@ public class RingRotationPiece : MonoBehaviour {
 
   // Use this for initialization
   void Start () {
-    touchOrMouseListener = InputEvent.AddListenerTouchOrMouse(TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd, 1);
-
     // eulerAngles.z is in [0, 360).
     originalAngle = transform.rotation.eulerAngles.z;
     Debug.Log("Staring original angle for ring: " + name + " is: " + originalAngle);
@@ -78,8 +76,10 @@ public class RingRotationPiece : MonoBehaviour {
 
 			// rotate link so it is onTop
 			if(linkedRing) {
-				// The linked ring uses its own centre and cached angle, both set the last time it
-				// was pressed.
+				// The linked ring takes this ring's centre and press angle, so it turns by the same
+				// change.
+				linkedRing.GetComponent<RingRotationPiece>().centerPoint = centerPoint;
+				linkedRing.GetComponent<RingRotationPiece>().cachedAngle = cachedAngle;
 				linkedRing.GetComponent<RingRotationPiece>().TouchedMove(touchPosition);
 			}
 
@@ -121,6 +121,10 @@ public class RingRotationPiece : MonoBehaviour {
   private int RoundAngle(float number, int roundToNumber) {
     int roundThis = Mathf.RoundToInt(number);
     return (int) Mathf.Round(roundThis/ (float)roundToNumber) * roundToNumber;
+  }
+
+  void OnEnable() {
+    touchOrMouseListener = InputEvent.AddListenerTouchOrMouse(TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd, 1);
   }
 
   void OnDisable() {

@@ -20,7 +20,6 @@ public class ScrewDriverBehaviour : MonoBehaviour {
 	void Start()
 	{
 		originalPosition = transform.localPosition;
-		touchOrMouseListener = InputEventNS.InputEvent.AddListenerTouchOrMouse(TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd, 1f);
 	}
 
 	void TouchOrMouseStart(InputEventNS.InputHandler handler)
@@ -74,6 +73,11 @@ public class ScrewDriverBehaviour : MonoBehaviour {
 	public void RemovedOverLappingCollider(ReferenceColliderBehaviour otherCollider)
 	{
 		overlappingColliders.Remove(otherCollider);
+	}
+
+	void OnEnable()
+	{
+		touchOrMouseListener = InputEventNS.InputEvent.AddListenerTouchOrMouse(TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd, 1f);
 	}
 
 	void OnDisable()

@@ -64,7 +64,9 @@ public class ScrollCell : MonoBehaviour, IPointerClickHandler {
 		if (www.error == null)
 		{
 			// The sprite covers the whole downloaded texture, with its pivot at the centre.
-			Sprite temp = Sprite.Create(www.texture, new Rect(0,0, www.texture.width, www.texture.height), new Vector2(0.5f, 0.5f) );
+			// Each read of www.texture makes a new texture, so it is read once.
+			Texture2D texture = www.texture;
+			Sprite temp = Sprite.Create(texture, new Rect(0,0, texture.width, texture.height), new Vector2(0.5f, 0.5f) );
 			Icon.sprite = temp;
 		} else {
 			Debug.Log("Unable to download image");

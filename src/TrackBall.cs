@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class TrackBall : MonoBehaviour {
 	
-	private Vector3 ballPosition;
+	public Vector3 ballPosition;
 	
 	public bool positionDirty;
 	

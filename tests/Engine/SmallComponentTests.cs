@@ -117,12 +117,13 @@ public class SmallComponentTests
     {
         GameObject go = World.Obj("tracker", 1, 0);
         TrackBall tb = go.AddComponent<TrackBall>();
+        tb.ballPosition = new Vector3(2, 0, 0);
         tb.positionDirty = true;
         Host.Run(0.1f);
-        Assert.True(Near(new Vector3(0.5f, 0, 0), go.transform.position));
+        Assert.True(Near(new Vector3(1.5f, 0, 0), go.transform.position));
         Assert.True(tb.positionDirty);
         Host.Run(0.2f);
-        Assert.True(go.transform.position == Vector3.zero);
+        Assert.True(go.transform.position == new Vector3(2, 0, 0));
         Assert.False(tb.positionDirty);
     }
 
@@ -162,6 +163,10 @@ public class SmallComponentTests
             moved |= !list.SequenceEqual(Enumerable.Range(0, 10));
         }
         Assert.True(moved);
+        // More than 255 entries: the shuffle still ends.
+        List<int> longList = Enumerable.Range(0, 300).ToList();
+        Assert.True(System.Threading.Tasks.Task.Run(() => longList.Shuffle()).Wait(5000));
+        Assert.Equal(Enumerable.Range(0, 300), longList.OrderBy(v => v));
 
         var seen = new HashSet<int>();
         for (int i = 0; i < 20; i++)

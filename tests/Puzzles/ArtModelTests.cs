@@ -91,6 +91,9 @@ public class ArtModelTests
     [Fact]
     public void MannequinPosedAsEachSheetRequiresIsSetAsideUntilTheThirdWins()
     {
+        // Hidden and shown again, a piece still takes drags.
+        happyFace.gameObject.SetActive(false);
+        happyFace.gameObject.SetActive(true);
         Host.Tap(new Vector2(6, 3));
         Assert.True(zoom.isEnlarged);
         Host.Drag(happy, slotAt[1]);

@@ -55,6 +55,8 @@ public class ChemistryTests
         Assert.Equal(new Vector3(-1.5f, 2.5f, 0), Bottle(B.B42).transform.position);
         Drop(B.Ti);
         Assert.Equal(new Vector3(1.5f, 2.5f, 0), Bottle(B.Ti).transform.position);
+        // A tap on the target while the two pour takes no bottle off.
+        Host.Tap(target);
         Host.Run(3);
         Assert.True(Bottle(B.Blue).GetComponent<Renderer>().enabled);
         Assert.True(Bottle(B.Blue).GetComponent<Collider2D>().enabled);

@@ -46,6 +46,9 @@ public class LanternTests
     [Fact]
     public void LanternsLightingEveryTargetWin()
     {
+        // Hidden and shown again, a lantern still takes drags.
+        lanterns[0].SetActive(false);
+        lanterns[0].SetActive(true);
         Assert.Equal(new Vector3(-1.5f, 1, -1), Drop(0, 1));
         Drop(1, 3);
         Assert.Equal(new[] { true, true, true, true }, Lit());

@@ -48,11 +48,24 @@ public class MatchingPairsTests
     }
 
     [Fact]
+    public void TwoMatchesMadeBeforeTheFirstMoveEndsHideBothPairs()
+    {
+        Host.Step();
+        Tap(0, 2, 1, 3);
+        for (int i = 0; i < 4; i++) Assert.False(cards[i].GetComponent<Renderer>().enabled);
+        Assert.Equal(new[] { "won" }, World.Fsm(manager).sentEvents);
+    }
+
+    [Fact]
     public void InFadeModeMatchedPairsFadeAndWin()
     {
         mm.fadeOutInsteadOfMatching = true;
         Host.Step();
-        Tap(0, 2, 1, 3);
+        // A faded pair takes no more taps, so tapping it again is no second match.
+        Tap(0, 2);
+        Tap(0, 2);
+        Assert.Empty(World.Fsm(manager).sentEvents);
+        Tap(1, 3);
         Assert.Equal(0.3f, cards[2].GetComponent<SpriteRenderer>().color.a, 3);
         Assert.Equal(new Vector3(-4, 0, 0), cards[0].transform.position);
         Assert.Equal(new[] { "won" }, World.Fsm(manager).sentEvents);

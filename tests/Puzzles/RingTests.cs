@@ -62,8 +62,8 @@ public class RingTests
         Turn(1, 0, 0);
         rings[0].linkedRing = rings[1].gameObject;
         Assert.Equal(220, Turn(0, 0, 60), 2);
-        // The linked ring turns to the pointer's angle seen from its own centre (about 171), snapped.
-        Assert.Equal(180, rings[1].transform.eulerAngles.z, 2);
+        // The linked ring, pressed earlier at its own centre, turns by the same 60 degrees.
+        Assert.Equal(60, rings[1].transform.eulerAngles.z, 2);
         Assert.Empty(World.Fsm(manager).sentEvents);
     }
 }

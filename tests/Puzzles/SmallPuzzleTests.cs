@@ -76,6 +76,9 @@ public class SmallPuzzleTests
         ctrl.correctCellNames = new List<string> { "cell0", "cell2", "cell3" };
         for (int i = 0; i < 4; i++) Piece<DecryptionPuzzleButton>(go, "cell" + i, 2 * i - 3).manager = ctrl;
         Host.Step();
+        // The panel is hidden and shown again: its cells still take taps.
+        go.SetActive(false);
+        go.SetActive(true);
         Host.Tap(new Vector2(-3, 0));
         Host.Tap(new Vector2(1, 0));
         Assert.True(GameObject.Find("cell2").GetComponent<SpriteRenderer>().enabled);

@@ -36,6 +36,9 @@ public class DialogueTests
         Assert.Equal(new[] { "dialogue", "dialogue", "deactivate" }, fsm.sentEvents);
         Assert.Equal(1, PlayerPrefs.GetInt("crossingRiverHiroDog"));
         Assert.Equal(2f, dc.CharacterSpriteTransform.localPosition.y);
+        // A scene with no lines closes at once.
+        dc.startScene("noSuchScene");
+        Assert.Equal(new[] { "dialogue", "dialogue", "deactivate", "deactivate" }, fsm.sentEvents);
         Assert.Empty(Host.exceptions);
     }
 }
