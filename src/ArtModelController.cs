@@ -181,7 +181,7 @@ public class ArtModelController : MonoBehaviour {
 
 		// The clone is taken while the mannequin still holds its posed pieces, so the set-aside
 		// copy keeps the pose. The pieces are removed from the live mannequin only afterwards.
-		GameObject tempDummy = Instantiate(MannequinObject) as GameObject;
+		GameObject tempDummy = Instantiate(MannequinObject);
 		
 		MannequinObject.SetActive(false);
 		if(CurrentPaperIndex ==1)

@@ -9,7 +9,7 @@ using UnityEngine.EventSystems;
 public class BeakerMovement : MonoBehaviour {
 
 	private Vector3 originalLocalPosition;
-	private Quaternion originalLocalRotation;
+	private Quaternion originalRotation;
 	private Vector3 originalLocalScale;
 
 	private InputHandler touchOrMouseListener;
@@ -24,7 +24,7 @@ public class BeakerMovement : MonoBehaviour {
 		// The rest pose is captured each time the component is enabled, and
 		// ReturnToOriginalPosition restores it.
 		originalLocalPosition = this.gameObject.transform.localPosition;
-		originalLocalRotation = this.gameObject.transform.rotation;
+		originalRotation = this.gameObject.transform.rotation;
 		originalLocalScale = this.gameObject.transform.localScale;
 
 		touchOrMouseListener = InputEvent.AddListenerTouchOrMouse (TouchOrMouseStart, TouchOrMouseChange, TouchOrMouseEnd);
@@ -82,7 +82,7 @@ public class BeakerMovement : MonoBehaviour {
 			Vector3 wp = Camera.main.ScreenToWorldPoint (touch.currentPosition);
 			Vector2 touchPos = new Vector2 (wp.x, wp.y);
 
-			bool onBeaker = false;
+			bool onFlask = false;
             Collider2D[] hit = Physics2D.OverlapPointAll(touchPos);
 			if (hit != null) {
 
@@ -90,7 +90,7 @@ public class BeakerMovement : MonoBehaviour {
                 {
                     if(hit[i].gameObject.name == "3holeflashCollider")
                     {
-                        onBeaker = true;
+                        onFlask = true;
                         Debug.Log(" hit flask  ");
                         // Snaps to a fixed local spot over the flask.
                         transform.localPosition = new Vector3(-2.6f, 1.4f);
@@ -111,7 +111,7 @@ public class BeakerMovement : MonoBehaviour {
 			}
             isTouched = false;
 
-            if (!onBeaker)
+            if (!onFlask)
                 ReturnToOriginalPosition();
 
 		}
@@ -123,7 +123,7 @@ public class BeakerMovement : MonoBehaviour {
     public void ReturnToOriginalPosition()
     {
         this.gameObject.transform.localPosition = originalLocalPosition;
-        this.gameObject.transform.rotation = originalLocalRotation;
+        this.gameObject.transform.rotation = originalRotation;
         this.gameObject.transform.localScale = originalLocalScale;
         
     }

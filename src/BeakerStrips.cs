@@ -24,16 +24,16 @@ public class BeakerStrips : MonoBehaviour {
 	public int stripCount;
 
 	private Vector3 originalLocalPosition;
-	private Quaternion originalLocalRotation;
+	private Quaternion originalRotation;
 	private Vector3 originalLocalScale;
 
 
 	void OnEnable () {
         stripCount = 0;
-        DisableStripsSpritRender();
+        DisableStripsSpriteRender();
 
 		originalLocalPosition = this.gameObject.transform.localPosition;
-		originalLocalRotation = this.gameObject.transform.rotation;
+		originalRotation = this.gameObject.transform.rotation;
 		originalLocalScale = this.gameObject.transform.localScale;
 
 	}
@@ -90,7 +90,7 @@ public class BeakerStrips : MonoBehaviour {
 		}
 	}
 
-    private void DisableStripsSpritRender()
+    private void DisableStripsSpriteRender()
     {
         for (int i = 0; i < Strips.Length; i++)
         {
@@ -101,10 +101,10 @@ public class BeakerStrips : MonoBehaviour {
     public void Restart()
     {
         stripCount = 0;
-        DisableStripsSpritRender();
+        DisableStripsSpriteRender();
 
         this.gameObject.transform.localPosition = originalLocalPosition;
-        this.gameObject.transform.rotation = originalLocalRotation;
+        this.gameObject.transform.rotation = originalRotation;
         this.gameObject.transform.localScale = originalLocalScale;
 
         // Re-enables the collider that BeakerMovement turns off on pouring.
@@ -117,7 +117,7 @@ public class BeakerStrips : MonoBehaviour {
     public void MixtureMixing()
     {
         stripCount = 0;
-        DisableStripsSpritRender();
+        DisableStripsSpriteRender();
     }
 
 

@@ -80,9 +80,7 @@ public class BodyPartBehaviour : MonoBehaviour {
 				Vector3 tempVec = wp - transform.parent.position;
 				tempVec.Normalize();
 				
-				float tempangle = Mathf.Atan2(tempVec.y, tempVec.x)*Mathf.Rad2Deg;
-
-				touchDownLookZAngle = tempangle;
+				touchDownLookZAngle = Mathf.Atan2(tempVec.y, tempVec.x)*Mathf.Rad2Deg;
 			} 
 		}
 	}

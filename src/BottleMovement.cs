@@ -8,7 +8,7 @@ using InputEventNS;
 public class BottleMovement : MonoBehaviour {
 
 	private Vector3 originalLocalPosition;
-	private Quaternion originalLocalRotation;
+	private Quaternion originalRotation;
 	private Vector3 originalLocalScale;
 
 	private InputHandler touchOrMouseListener;
@@ -20,7 +20,7 @@ public class BottleMovement : MonoBehaviour {
 	void OnEnable () {
 
 		originalLocalPosition = this.gameObject.transform.localPosition;
-		originalLocalRotation = this.gameObject.transform.rotation;
+		originalRotation = this.gameObject.transform.rotation;
 		originalLocalScale = this.gameObject.transform.localScale;
 
 		// Every enabled bottle receives every touch and filters by its own collider. The listener
@@ -103,7 +103,7 @@ public class BottleMovement : MonoBehaviour {
 	void ReturnToOriginalPosition()
 	{
 		this.gameObject.transform.localPosition = originalLocalPosition;
-		this.gameObject.transform.rotation = originalLocalRotation;
+		this.gameObject.transform.rotation = originalRotation;
 		this.gameObject.transform.localScale = originalLocalScale;
 
 	}

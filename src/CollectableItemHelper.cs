@@ -14,7 +14,7 @@ public class CollectableItemHelper : MonoBehaviour {
 	/// </summary>
 	void Start () {
 		var fsm = GetComponent<PlayMakerFSM>();
-		var v = fsm.FsmVariables.GetFsmGameObject ("InventoryItemToUnlock"); v.Value = InventoryToUnlock;
+		var vInventoryItemToUnlock = fsm.FsmVariables.GetFsmGameObject ("InventoryItemToUnlock"); vInventoryItemToUnlock.Value = InventoryToUnlock;
 		var vMajorHintId = fsm.FsmVariables.GetFsmInt ("majorHintId"); vMajorHintId.Value = majorHintId;
 		var vMinorHintId = fsm.FsmVariables.GetFsmInt ("minorHintId"); vMinorHintId.Value = minorHintId;
 	}

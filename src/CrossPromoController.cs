@@ -89,7 +89,7 @@ public class CrossPromoController : MonoBehaviour {
             {
 
                 JSONNode tempNode = _categories[i];
-                CreateCategoryCell((string)tempNode[CPConstants.KEY_NAME], ref yPos, ref totalHeight);
+                CreateCategoryCell(tempNode[CPConstants.KEY_NAME], ref yPos, ref totalHeight);
 
                 JSONArray items = (JSONArray)(tempNode[CPConstants.KEY_ITEMS]);
 

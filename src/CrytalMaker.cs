@@ -86,8 +86,7 @@ public class CrytalMaker : MonoBehaviour {
         // order. CheckingForCondition depends on this pairing by index.
         for (int i = 0; i < _combination.Length; i++)
         {
-            CrystalCombination temp = new CrystalCombination(_combination[i].col, 0);
-            _stripsInBeaker.Add(temp);
+            _stripsInBeaker.Add(new CrystalCombination(_combination[i].col, 0));
         }
     }
 

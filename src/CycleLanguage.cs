@@ -41,8 +41,7 @@ public class CycleLanguage : MonoBehaviour {
 				}
 
 
-		string name1 = lista [index];
-		I2.Loc.LocalizationManager.CurrentLanguage = name1;
+		I2.Loc.LocalizationManager.CurrentLanguage = lista [index];
 		RefreshFlag ();
 	}
 

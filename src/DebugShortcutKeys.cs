@@ -20,8 +20,7 @@ public class DebugShortcutKeys : MonoBehaviour {
 		// The camera is read from the PlayMaker global "main Camera" on the first frame it is
 		// missing. That frame handles no keys.
 		if (mainCamera == null) {
-			GameObject dummy = FsmVariables.GlobalVariables.GetFsmGameObject ("main Camera").Value;
-			mainCamera = dummy.GetComponent<EscapeMainCamera>();
+			mainCamera = FsmVariables.GlobalVariables.GetFsmGameObject ("main Camera").Value.GetComponent<EscapeMainCamera>();
 			return;
 		}
 

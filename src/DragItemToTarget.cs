@@ -22,15 +22,15 @@ public class DragItemToTarget : MonoBehaviour {
 	private void TouchOrMouseStart(InputEventNS.InputHandler handler)
 	{
 		InputEventNS.InputHandlerPointer handlerPointer = (InputEventNS.InputHandlerPointer)handler;	
-		Vector3 pos2 = Camera.main.ScreenToWorldPoint (handlerPointer.currentPosition);
-		Vector2 pos = new Vector2(pos2.x, pos2.y);
+		Vector3 worldPos = Camera.main.ScreenToWorldPoint (handlerPointer.currentPosition);
+		Vector2 pos = new Vector2(worldPos.x, worldPos.y);
 		
 		// A drag only starts when this collider is the one OverlapPoint returns under the pointer.
 		if (this.GetComponent<Collider2D>() == Physics2D.OverlapPoint (pos)) {
 			gameObject.transform.rotation = Quaternion.identity;
 			// The offset keeps the grabbed point under the pointer instead of snapping the item's
 			// origin to it.
-			offset = gameObject.transform.position - pos2;
+			offset = gameObject.transform.position - worldPos;
 			isTouched = true;
 			
 			if (moveToDefaultSortingLayerIfDragging) {
@@ -47,9 +47,9 @@ public class DragItemToTarget : MonoBehaviour {
 	{
 		if (isTouched) {
 			InputEventNS.InputHandlerPointer handlerPointer = (InputEventNS.InputHandlerPointer)handler;
-			Vector3 pos2 = Camera.main.ScreenToWorldPoint (handlerPointer.currentPosition);
+			Vector3 worldPos = Camera.main.ScreenToWorldPoint (handlerPointer.currentPosition);
 			// z is kept so the item's depth does not change while dragging.
-			gameObject.transform.position = new Vector3 (pos2.x + offset.x, pos2.y + offset.y, gameObject.transform.position.z);
+			gameObject.transform.position = new Vector3 (worldPos.x + offset.x, worldPos.y + offset.y, gameObject.transform.position.z);
 		}
 	}
 
@@ -60,8 +60,8 @@ public class DragItemToTarget : MonoBehaviour {
 			Vector3 endPosition = transform.position;
 			// The drop is tested at the item's own position, including the grab offset, not at the
 			// pointer.
-			Vector2 touchPosition = new Vector2(transform.position.x, transform.position.y);
-			if (target.GetComponent<Collider2D>().OverlapPoint(touchPosition)) {
+			Vector2 itemPosition = new Vector2(transform.position.x, transform.position.y);
+			if (target.GetComponent<Collider2D>().OverlapPoint(itemPosition)) {
 				target.GetComponent<PlayMakerFSM>().SendEvent("activate");
 				if (destroyAfterSuccess) {
 					Destroy(gameObject);

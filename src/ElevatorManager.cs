@@ -40,8 +40,8 @@ public class ElevatorManager : MonoBehaviour
 		}
 
 		InputEventNS.InputHandlerPointer handlerPointer = (InputEventNS.InputHandlerPointer)handler;	
-		Vector3 pos2 = Camera.main.ScreenToWorldPoint (handlerPointer.currentPosition);
-		Vector2 pos = new Vector2(pos2.x, pos2.y);
+		Vector3 worldPos = Camera.main.ScreenToWorldPoint (handlerPointer.currentPosition);
+		Vector2 pos = new Vector2(worldPos.x, worldPos.y);
 
 		for (int i = 0; i < elevatorButtons.Length; i++) {
 			Collider2D currentButton = elevatorButtons[i];
@@ -146,12 +146,12 @@ public class ElevatorManager : MonoBehaviour
 	void ShowFloorIndicator(int floor) {
 		for (int i = 0; i < floorNumberOnElevator.Length; i++) {
 			if (floorNumberOnElevator[i] != null) {
-				GameObject fake = floorNumberOnElevator[i];
+				GameObject floorIndicator = floorNumberOnElevator[i];
 				if (floor == i) {
-					fake.SetActive(true);
+					floorIndicator.SetActive(true);
 				}
 				else {
-					fake.SetActive(false);
+					floorIndicator.SetActive(false);
 				} 
 			}
 		}

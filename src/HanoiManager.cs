@@ -60,8 +60,8 @@ public class HanoiManager : MonoBehaviour
         {
             GameObject tower = towers[i];
             Vector3 pieceWorldPos = piece.transform.position;
-            Vector2 pieceWordPos2d = new Vector2(pieceWorldPos.x, pieceWorldPos.y);
-            if (tower.GetComponent<Collider2D>().OverlapPoint(pieceWordPos2d))
+            Vector2 pieceWorldPos2d = new Vector2(pieceWorldPos.x, pieceWorldPos.y);
+            if (tower.GetComponent<Collider2D>().OverlapPoint(pieceWorldPos2d))
             {
                 Debug.Log("Trying to move piece to tower " + tower.name);
                 HanoiTower towerComponent = tower.GetComponent<HanoiTower>();

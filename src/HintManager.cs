@@ -59,8 +59,8 @@ public class HintManager : MonoBehaviour
     /// </summary>
     public void SubhintComplete(int majorHintID, int minorHintID)
     {
-        MajorHint majorHint = (MajorHint)hintArray[majorHintID];
-        HintLine hintLine = (HintLine)majorHint.subhints[minorHintID];
+        MajorHint majorHint = hintArray[majorHintID];
+        HintLine hintLine = majorHint.subhints[minorHintID];
 
         Debug.Log("Marking hint complete: " + majorHintID + " minorHintId: " + minorHintID);
         hintLine.completed = true;
@@ -77,7 +77,7 @@ public class HintManager : MonoBehaviour
 
         for (int hintId = 0; hintId < hintArray.Length; hintId++)
         {
-            MajorHint major = (MajorHint)hintArray[hintId];
+            MajorHint major = hintArray[hintId];
             if (major.roomName.Equals(roomName) && !major.Completed())
             {
                 titleText.text = major.LocalizedTitle();
@@ -99,7 +99,7 @@ public class HintManager : MonoBehaviour
         {
             for (int hintId = 0; hintId < hintArray.Length; hintId++)
             {
-                MajorHint major = (MajorHint)hintArray[hintId];
+                MajorHint major = hintArray[hintId];
 
                 if (major.Completed() && hintId != (hintArray.Length - 1))
                 {
@@ -113,7 +113,7 @@ public class HintManager : MonoBehaviour
         }
     }
 
-    public void TryRevealHintPresed(RevealHintBox revealHint, int majorHintID, int minorHintID)
+    public void TryRevealHintPressed(RevealHintBox revealHint, int majorHintID, int minorHintID)
     {
         HintLine hintLine = hintArray[majorHintID].subhints[minorHintID];
 
@@ -126,10 +126,10 @@ public class HintManager : MonoBehaviour
                 // Closing is blocked until RevealHintAfterAnimation turns the collider back on.
                 hintCloseCollider.enabled = false;
 
-                string levelNameRefresh = "LevelNum" + SceneManager.GetActiveScene().name;
+                string levelName = "LevelNum" + SceneManager.GetActiveScene().name;
                 // Example: "RevealHint:LevelNum" + scene name + ":1:2" for the third subhint of
                 // the second major hint.
-                string eventName = "RevealHint:" + levelNameRefresh + ":" + majorHintID + ":" + minorHintID;
+                string eventName = "RevealHint:" + levelName + ":" + majorHintID + ":" + minorHintID;
                 Debug.Log("Hint analytics line " + eventName);
                 GameAnalyticsSDK.GameAnalytics.NewDesignEvent(eventName);
 
@@ -144,7 +144,7 @@ public class HintManager : MonoBehaviour
                 {
                     revealHint.PlayAnimation();
                     // The delay grows with cost: a cost of 3 waits 1.5 + 0.6 = 2.1 s.
-                    Invoke("RevealHintAfterAnimation", 1.5f + (0.2f * (float)hintLine.cost));
+                    Invoke("RevealHintAfterAnimation", 1.5f + (0.2f * hintLine.cost));
                 }
             }
             else
@@ -170,16 +170,16 @@ public class HintManager : MonoBehaviour
     public void ShowMinorHints(int hintID, float startingY)
     {
         Debug.Log("Expand hint " + hintID);
-        MajorHint major = (MajorHint)hintArray[hintID];
+        MajorHint major = hintArray[hintID];
 
         int hintCountOnScreenThusFar = 0;
         for (int i = 0; i < major.subhints.Count; i++)
         {
-            HintLine hintLine = (HintLine)major.subhints[i];
+            HintLine hintLine = major.subhints[i];
             // Completed lines are skipped but keep their index i.
             if (hintLine.completed) continue;
 
-            GameObject hintGameObject = Instantiate(revealHint) as GameObject;
+            GameObject hintGameObject = Instantiate(revealHint);
             RevealHintBox hintChild = hintGameObject.GetComponent<RevealHintBox>();
             hintChild.SetupRevealHintBox(this, hintID, i, hintLine.LocalizedHintText(), hintLine.cost);
             displayedHints.Add(hintGameObject);

@@ -69,10 +69,10 @@ public class HypercarbiaManager : MonoBehaviour
     private void MoveSumMarkers()
     {
         // Example: zero at x = -2, a unit of 0.5 and a value of 3 put the marker at x = -0.5.
-        float posX = redZero.transform.localPosition.x + (oneUnitLength * (float)redValue);
+        float posX = redZero.transform.localPosition.x + (oneUnitLength * redValue);
         redSum.transform.localPosition = new Vector3(posX, redSum.transform.localPosition.y, redSum.transform.localPosition.z);
 
-        posX = blueZero.transform.localPosition.x + (oneUnitLength * (float)blueValue);
+        posX = blueZero.transform.localPosition.x + (oneUnitLength * blueValue);
         blueSum.transform.localPosition = new Vector3(posX, blueSum.transform.localPosition.y, blueSum.transform.localPosition.z);
     }
 

@@ -14,7 +14,7 @@ public class LanternPiece : MonoBehaviour {
 
   LanternTarget hitTargetOn;
   Vector3 originalLocalPosition;
-  Quaternion originalLocalRotation;
+  Quaternion originalRotation;
   public AudioClip onOrOffSound;
   public Sprite spriteWhenDragging;
   Sprite originalSprite;
@@ -26,7 +26,7 @@ public class LanternPiece : MonoBehaviour {
     manager = manager_go.GetComponent<LanternManager>();
     originalLocalPosition = this.gameObject.transform.localPosition;
     // This is the world rotation, and ReturnToOriginalPosition restores it as a world rotation.
-    originalLocalRotation = this.gameObject.transform.rotation;
+    originalRotation = this.gameObject.transform.rotation;
     originalSprite = this.gameObject.GetComponent<SpriteRenderer>().sprite;
   }
 
@@ -82,16 +82,16 @@ public class LanternPiece : MonoBehaviour {
     }
   }
 
-  void SnapToTarget(LanternTarget nameTarget) {
+  void SnapToTarget(LanternTarget target) {
     Helper.PlayAudioIfSoundOn(onOrOffSound);
     // Takes x and y from the target. The z value comes from the piece's starting local z.
-    this.gameObject.transform.position = new Vector3(nameTarget.transform.position.x, nameTarget.transform.position.y, originalLocalPosition.z);
+    this.gameObject.transform.position = new Vector3(target.transform.position.x, target.transform.position.y, originalLocalPosition.z);
   }
 
   void ReturnToOriginalPosition() {
     Helper.PlayAudioIfSoundOn(onOrOffSound);
     this.gameObject.transform.localPosition = originalLocalPosition;
-    this.gameObject.transform.rotation = originalLocalRotation;
+    this.gameObject.transform.rotation = originalRotation;
     this.gameObject.GetComponent<SpriteRenderer>().sprite = originalSprite;
     isCorrectPosition = false;
     // The target is freed after the pose is reset. RemovePieceAtTarget recomputes the lights and

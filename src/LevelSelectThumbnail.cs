@@ -46,7 +46,7 @@ public class LevelSelectThumbnail : MonoBehaviour {
     }
 
     void SpawnFx() {
-        var fx = (GameObject)Instantiate(highlightFx, new Vector3(0f, 0f, 0f), Quaternion.identity);
+        var fx = Instantiate(highlightFx, new Vector3(0f, 0f, 0f), Quaternion.identity);
         fx.transform.parent = transform;
         fx.GetComponent<EllipseRotation>().SetEllipseCenter();
     }

@@ -24,8 +24,7 @@ public class MajorHint
     /// </summary>
     public bool Completed()
     {
-        var lastSubhint = (HintLine)subhints[subhints.Count - 1];
-        return lastSubhint.completed;
+        return subhints[subhints.Count - 1].completed;
     }
 
     /// <summary>

@@ -9,7 +9,7 @@ using System;
 public class MasterMindController: MonoBehaviour {
 
 	public int currentBox=0;
-	private List<int>  randomPassowrd=new List<int>();
+	private List<int>  randomPassword=new List<int>();
 	private List<int>  arrayOfIndexesOfPassword= new List<int>();
 	private List<int>  arrayOfIndexesOfUserEnteredPassword= new List<int>();
 	public Sprite[] passwordCharacters= new Sprite[6];
@@ -36,12 +36,12 @@ public class MasterMindController: MonoBehaviour {
 
 	void GeneratePassword(){
 
-		randomPassowrd.Clear ();
+		randomPassword.Clear ();
 		// This draws 4 distinct values from 0..5, so the hidden code never repeats a symbol. Each
 		// value is cast to a MasterMindPassword.
-		randomPassowrd=MasterMindUtility.GenrateTheRandomList(0, 6, 4);
-		for(int i = 0; i < 4; i ++)
-			password [i] = (MasterMindPassword)randomPassowrd [i];
+		randomPassword=MasterMindUtility.GenrateTheRandomList(0, 6, MasterMindUtility.passwordLength);
+		for(int i = 0; i < MasterMindUtility.passwordLength; i ++)
+			password [i] = (MasterMindPassword)randomPassword [i];
 	}
 
 
@@ -171,7 +171,7 @@ public class MasterMindController: MonoBehaviour {
 		MasterMindPassword ch =inputBoxes [currentBox].EnteredPassword [index];
 		List<int> list = new List<int> ();
 		list.Add (index);
-		for (int i = index + 1; i < 4; i++) {
+		for (int i = index + 1; i < MasterMindUtility.passwordLength; i++) {
 			if (inputBoxes [currentBox].EnteredPassword [i] == ch) {
 				list.Add (i);
 			}
@@ -188,7 +188,7 @@ public class MasterMindController: MonoBehaviour {
 	void AddingIndexesInArray(){
 		arrayOfIndexesOfPassword.Clear ();
 		arrayOfIndexesOfUserEnteredPassword.Clear ();
-		for (int i = 0; i < 4; i++) {
+		for (int i = 0; i < MasterMindUtility.passwordLength; i++) {
 			arrayOfIndexesOfPassword.Add (i);
 			arrayOfIndexesOfUserEnteredPassword.Add (i);
 		}
@@ -221,7 +221,7 @@ public class MasterMindController: MonoBehaviour {
 
 	void ShowLostScreen(){
 	    Helper.PlayAudioIfSoundOn(errorSound);
-		for (int i = 0; i < 4; i++) {
+		for (int i = 0; i < MasterMindUtility.passwordLength; i++) {
 			lostScreen.SetCode (passwordCharactersInRed [(int)password [i]],i);
 		}
 		lostScreen.gameObject.SetActive (true);
@@ -229,8 +229,8 @@ public class MasterMindController: MonoBehaviour {
 		Invoke ("ResetAll", 2.0f);
 	}
 
-	void ChangePassowrdCharacters(){
-		for (int i = 0; i < 4; i++) {
+	void ChangePasswordCharacters(){
+		for (int i = 0; i < MasterMindUtility.passwordLength; i++) {
 			inputBoxes [currentBox].ChangePassowrdChatarcters (passwordCharactersInRed [(int)password [i]],i);
 		}
 	}
@@ -250,9 +250,9 @@ public class MasterMindController: MonoBehaviour {
 	void CheckWinCondition(){
 		inputBoxes [currentBox].SetResult (right.ToString (), rightButWrongPlace.ToString (), wrong.ToString ());
 
-		if (right == 4) {
+		if (right == MasterMindUtility.passwordLength) {
 			Debug.Log ("yahooo you win ");
-			ChangePassowrdCharacters ();
+			ChangePasswordCharacters ();
 			isTouchAvaible = false;
 			if (sendWonEvent != null) {
 				sendWonEvent.SendEvent ("won");

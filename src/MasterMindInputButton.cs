@@ -20,11 +20,11 @@ public class MasterMindInputButton : MonoBehaviour {
 
 	private void TouchOrMouseStart(InputHandler handler)
 	{
-		InputHandlerPointer _p = (InputHandlerPointer)handler;
-		Vector3 vec = Camera.main.ScreenToWorldPoint (_p.currentPosition);
-		Vector2 vector = new Vector2 (vec.x, vec.y);
+		InputHandlerPointer pointer = (InputHandlerPointer)handler;
+		Vector3 vec = Camera.main.ScreenToWorldPoint (pointer.currentPosition);
+		Vector2 point = new Vector2 (vec.x, vec.y);
 		// Presses are ignored while the controller blocks touch, as it does after a win or a loss.
-		if (manager.isTouchAvaible &&  GetComponent <Collider2D>() == Physics2D.OverlapPoint(vector)) {
+		if (manager.isTouchAvaible &&  GetComponent <Collider2D>() == Physics2D.OverlapPoint(point)) {
 			isTouched = true;
 		}
 	}

@@ -22,7 +22,7 @@ public class MasterMindOutputBox : MonoBehaviour {
 	public void SetPasswordLetter(Sprite letter,MasterMindPassword ch){
 		// A symbol already in the box is rejected, so a guess never holds repeats. Input past four
 		// symbols is ignored.
-		if (!ContainCharacter (ch)&& count<4) {
+		if (!ContainCharacter (ch)&& count<MasterMindUtility.passwordLength) {
 			outputOptions [count].sprite = letter;
 			EnteredPassword [count] = ch;
 			count++;
@@ -57,7 +57,7 @@ public class MasterMindOutputBox : MonoBehaviour {
 		outputResult [0].text = string.Empty;
 		outputResult [1].text = string.Empty;
 		outputResult [2].text = string.Empty;
-		for (int i = 0; i < 4; i++) {
+		for (int i = 0; i < MasterMindUtility.passwordLength; i++) {
 			outputOptions [i].sprite = null;
 			EnteredPassword [i] = MasterMindPassword.NULL;
 		}
@@ -75,14 +75,14 @@ public class MasterMindOutputBox : MonoBehaviour {
 	/// Returns true when ch already sits in one of the filled slots.
 	/// </summary>
 	bool  ContainCharacter(MasterMindPassword ch){
-		bool notFound = false;
+		bool found = false;
 		for (int i = 0; i < count; i++) {
 			if (EnteredPassword [i] == ch) {
-				notFound = true;
+				found = true;
 				break;
 			}
 		}
-		return notFound;
+		return found;
 	}
 
 

@@ -8,23 +8,23 @@ public static class MasterMindUtility  {
 
 	/// <summary>
 	/// Returns numbersRequired distinct values from startingNumber up to startingNumber +
-	/// totalNumbersIntailaize - 1, drawn without replacement. numbersRequired must not exceed the
+	/// totalNumbers - 1, drawn without replacement. numbersRequired must not exceed the
 	/// total. (0,6,4) gives four distinct values in 0..5.
 	/// </summary>
-	public static List<int> GenrateTheRandomList(int startingNumber,int totalNumbersIntailaize,int numbersRequired){//(0,6,4)
-		List<int> initalaizeList = new List<int> ();
+	public static List<int> GenrateTheRandomList(int startingNumber,int totalNumbers,int numbersRequired){//(0,6,4)
+		List<int> candidates = new List<int> ();
 		List<int> answerList = new List<int> ();
-		for (int i = 0; i < totalNumbersIntailaize; i++) {
-			initalaizeList.Add (startingNumber);
+		for (int i = 0; i < totalNumbers; i++) {
+			candidates.Add (startingNumber);
 			startingNumber++;
 		}
 
 		for (int i = 0; i < numbersRequired; i++) {
 
 			// The int overload of Random.Range excludes its upper bound.
-			int n=Random.Range (0, initalaizeList.Count);
-			answerList.Add (initalaizeList [n]);
-			initalaizeList.RemoveAt (n);
+			int n=Random.Range (0, candidates.Count);
+			answerList.Add (candidates [n]);
+			candidates.RemoveAt (n);
 		}
 		return answerList;
 	}

@@ -28,7 +28,7 @@ public class MosaicManager : MonoBehaviour
 		allPieces = (from item in GameObject.FindGameObjectsWithTag("Piece") orderby item.GetComponent<MosaicPiece>().slotPosition select item).ToArray();
         SetupPieceScales();
         LayoutTiles();
-        selectedHaloClone = (GameObject)Instantiate(selectedHalo, new Vector3(0, 0, 0), Quaternion.identity);
+        selectedHaloClone = Instantiate(selectedHalo, new Vector3(0, 0, 0), Quaternion.identity);
         selectedHaloClone.transform.parent = transform;
         selectedHaloClone.transform.localScale = new Vector3(1.5f, 1.5f, 1.5f);
 

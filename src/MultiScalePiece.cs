@@ -16,7 +16,7 @@ public class MultiScalePiece : MonoBehaviour {
 
 	//keep track of original local position and rotation of pieces
 	private Vector3 originalLocalPosition;
-	private Quaternion originalLocalRotation;
+	private Quaternion originalRotation;
 
 	private Transform originalParent;
 
@@ -37,7 +37,7 @@ public class MultiScalePiece : MonoBehaviour {
 		originalLocalPosition = gameObject.transform.localPosition;
 		// The world rotation is saved and later restored, which undoes the identity rotation set
 		// when a drag starts.
-		originalLocalRotation = gameObject.transform.rotation;
+		originalRotation = gameObject.transform.rotation;
 		originalParent = gameObject.transform.parent;
 
 		originalSprite = gameObject.GetComponent<SpriteRenderer> ().sprite;
@@ -119,7 +119,7 @@ public class MultiScalePiece : MonoBehaviour {
 		// the saved local position is relative to the original parent.
 		gameObject.transform.parent = originalParent;
 		gameObject.transform.localPosition = originalLocalPosition;
-		gameObject.transform.rotation = originalLocalRotation;
+		gameObject.transform.rotation = originalRotation;
 		gameObject.GetComponent<SpriteRenderer> ().sprite = originalSprite;
 	}
     

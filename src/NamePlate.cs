@@ -18,7 +18,7 @@ public class NamePlate : MonoBehaviour
 
     //keep track of original ENTIRE local transform of piece
     private Vector3 originalLocalPosition;
-    private Quaternion originalLocalRotation;
+    private Quaternion originalRotation;
     private Vector3 originalLocalScale;
     public AudioClip onOrOffSound;
 
@@ -50,7 +50,7 @@ public class NamePlate : MonoBehaviour
         cachedSortingLayer = GetComponent<SpriteRenderer>().sortingLayerName;
         //save local position, rotation, scale, and parent
         originalLocalPosition = gameObject.transform.localPosition;
-        originalLocalRotation = gameObject.transform.rotation;
+        originalRotation = gameObject.transform.rotation;
         originalLocalScale = gameObject.transform.localScale;
         originalSprite = gameObject.GetComponent<SpriteRenderer>().sprite;
     }
@@ -191,7 +191,7 @@ public class NamePlate : MonoBehaviour
         Helper.PlayAudioIfSoundOn(onOrOffSound);
         // No parent is saved, because this class never reparents the plate.
         gameObject.transform.localPosition = originalLocalPosition;
-        gameObject.transform.rotation = originalLocalRotation;
+        gameObject.transform.rotation = originalRotation;
         gameObject.transform.localScale = originalLocalScale;
         gameObject.GetComponent<SpriteRenderer>().sprite = originalSprite;
         isCorrectPosition = false;

@@ -101,19 +101,19 @@ public class NamePlateManager : MonoBehaviour
 
     private void MoveAllCorrect()
     {
-        foreach (NamePlate name in namePieces)
+        foreach (NamePlate plate in namePieces)
         {
-            if (name.spriteWhenDragging != null)
+            if (plate.spriteWhenDragging != null)
             {
-                name.gameObject.GetComponent<SpriteRenderer>().sprite = name.spriteWhenDragging;
+                plate.gameObject.GetComponent<SpriteRenderer>().sprite = plate.spriteWhenDragging;
             }
 
-            if (name.correctTargets != null)
+            if (plate.correctTargets != null)
             {
-                name.transform.position = name.correctTargets[0].gameObject.transform.position;
-                if (!name.scaleWhenOnTarget.Equals(Vector3.zero))
+                plate.transform.position = plate.correctTargets[0].gameObject.transform.position;
+                if (!plate.scaleWhenOnTarget.Equals(Vector3.zero))
                 {
-                    name.transform.localScale = name.scaleWhenOnTarget;
+                    plate.transform.localScale = plate.scaleWhenOnTarget;
                 }
             }
 

@@ -44,10 +44,10 @@ public class PegBehaviour : MonoBehaviour {
 
 	private void TouchOrMouseStart(InputHandler handler)
 	{
-		InputHandlerPointer _p = (InputHandlerPointer)handler;
-		Vector3 vec = Camera.main.ScreenToWorldPoint (_p.currentPosition);
-		Vector2 vector = new Vector2 (vec.x, vec.y);
-		if (GetComponent <Collider2D>() == Physics2D.OverlapPoint(vector)) {
+		InputHandlerPointer pointer = (InputHandlerPointer)handler;
+		Vector3 vec = Camera.main.ScreenToWorldPoint (pointer.currentPosition);
+		Vector2 point = new Vector2 (vec.x, vec.y);
+		if (GetComponent <Collider2D>() == Physics2D.OverlapPoint(point)) {
 
 			// The offset keeps the grabbed point under the pointer while dragging.
 			offset = gameObject.transform.position - vec;
@@ -62,8 +62,8 @@ public class PegBehaviour : MonoBehaviour {
 	private void TouchOrMouseChange(InputHandler handler)
 	{
 		if (isTouched) {
-			InputHandlerPointer _p = (InputHandlerPointer)handler;
-			Vector3 vec = Camera.main.ScreenToWorldPoint (_p.currentPosition);
+			InputHandlerPointer pointer = (InputHandlerPointer)handler;
+			Vector3 vec = Camera.main.ScreenToWorldPoint (pointer.currentPosition);
 			Vector3 curPos = vec + offset;
 			// Only x and y follow the pointer; z keeps the peg's depth.
 			gameObject.transform.position = new Vector3( curPos.x,curPos.y,  gameObject.transform.position.z);

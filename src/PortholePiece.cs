@@ -17,7 +17,7 @@ public class PortholePiece : MonoBehaviour {
 	private PortholeBolt hitTargetOn;
 
   Vector3 originalLocalPosition;
-  Quaternion originalLocalRotation;
+  Quaternion originalRotation;
 
   public AudioClip onOrOffSound;
   public Sprite spriteWhenDragging;
@@ -32,7 +32,7 @@ public class PortholePiece : MonoBehaviour {
 		originalLocalPosition = gameObject.transform.localPosition;
 		// This stores the world rotation, and ReturnToOriginalPosition restores it with
 		// transform.rotation, so both sides use world rotation.
-		originalLocalRotation = gameObject.transform.rotation;
+		originalRotation = gameObject.transform.rotation;
     originalSprite = gameObject.GetComponent<SpriteRenderer>().sprite;
   }
 
@@ -78,15 +78,15 @@ public class PortholePiece : MonoBehaviour {
     }
   }
 
-	private void SnapToTarget(PortholeBolt nameTarget) {
-		Debug.Log ("Snapping " + name + " toBolt: " + nameTarget.name);
+	private void SnapToTarget(PortholeBolt target) {
+		Debug.Log ("Snapping " + name + " toBolt: " + target.name);
     Helper.PlayAudioIfSoundOn(onOrOffSound);
 
 		// The z comes from the resting position, so draw depth does not change when snapping.
-		gameObject.transform.position = new Vector3 (nameTarget.transform.position.x, 
-			nameTarget.transform.position.y, originalLocalPosition.z);
+		gameObject.transform.position = new Vector3 (target.transform.position.x, 
+			target.transform.position.y, originalLocalPosition.z);
 
-		hitTargetOn = nameTarget;
+		hitTargetOn = target;
 	}
 
 	private void ReturnToOriginalPosition() {
@@ -95,7 +95,7 @@ public class PortholePiece : MonoBehaviour {
     Helper.PlayAudioIfSoundOn(onOrOffSound);
 
 		gameObject.transform.localPosition = originalLocalPosition;
-    gameObject.transform.rotation = originalLocalRotation;
+    gameObject.transform.rotation = originalRotation;
     gameObject.GetComponent<SpriteRenderer>().sprite = originalSprite;
 
 		// Bolt state is only cleared for a piece that was bolted. A failed drop only resets

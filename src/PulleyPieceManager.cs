@@ -215,13 +215,12 @@ public class PulleyPieceManager : MonoBehaviour {
 		piece.SetColor (originalPiece.color);
 		connections [originalPiece.color].Add (piece);
 
-		GameObject go = (GameObject)Instantiate (rope, new Vector3(0,0,0), Quaternion.identity);
+		GameObject go = Instantiate (rope, new Vector3(0,0,0), Quaternion.identity);
 		go.transform.parent = this.transform;
 		go.transform.localScale = new Vector3 (1, 1, 1);
 		// The rope is placed halfway between the previous end and the new cell. It is turned 90°
 		// when the row changes.
-		Vector3 lerp = Vector3.Lerp (lastPiece.transform.position, piece.transform.position, 0.5f);
-		go.transform.position = lerp;
+		go.transform.position = Vector3.Lerp (lastPiece.transform.position, piece.transform.position, 0.5f);
 
 		Helper.PlayAudioIfSoundOn (ropeSound, 0.5f);
 		ropeDict.Add (piece, go);

@@ -72,7 +72,7 @@ public class RevealHintBox : MonoBehaviour
             Debug.Log(" Hint ID " + majorHintID + " bool " + hintSetup + " mgr " + hintManager);
             if (hintSetup)
             {
-                hintManager.TryRevealHintPresed(this, majorHintID, minorHintID);
+                hintManager.TryRevealHintPressed(this, majorHintID, minorHintID);
             }
             else
             {

@@ -63,8 +63,8 @@ public class RingRotationPiece : MonoBehaviour {
   }
 
   public void TouchedMove(Vector3 touchPosition) {
-	    Vector3 canvasPoint = Camera.main.ScreenToWorldPoint(touchPosition) - centerPoint;
-      float newTouchPointAngle = Mathf.Atan2(canvasPoint.y, canvasPoint.x) * Mathf.Rad2Deg;
+	    Vector3 offsetFromCenter = Camera.main.ScreenToWorldPoint(touchPosition) - centerPoint;
+      float newTouchPointAngle = Mathf.Atan2(offsetFromCenter.y, offsetFromCenter.x) * Mathf.Rad2Deg;
 
       // The ring turns by the pointer's angular change. For example, start 40, pressed at 90°,
       // pointer now at 120° gives 70.
@@ -102,15 +102,15 @@ public class RingRotationPiece : MonoBehaviour {
 
 		// Reading back eulerAngles brings the angle into [0, 360). For example, -40 reads as 320.
 		// The stored answer must be a multiple of 10 in that range.
-		int idealRotation = RoundAngle(this.gameObject.transform.rotation.eulerAngles.z, 10);
-		if (idealRotation == correctLocalZ) {
+		int currentRotation = RoundAngle(this.gameObject.transform.rotation.eulerAngles.z, 10);
+		if (currentRotation == correctLocalZ) {
 			isCorrect = true;
 			// Every correct ring triggers a check. A wrong ring only clears its own flag.
 			ringManager.CheckIfWin ();
 			Debug.Log ("Correct angle " + this.gameObject);
 		} else {
 			isCorrect = false;
-			Debug.Log ("Current angle " + idealRotation + " ideal rotation" + correctLocalZ);
+			Debug.Log ("Current angle " + currentRotation + " ideal rotation" + correctLocalZ);
 		}
 	}
 

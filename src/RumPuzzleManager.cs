@@ -33,7 +33,7 @@ public class RumPuzzleManager : MonoBehaviour {
 
 		SetupPieceScales();
 
-		selectedHaloClone = Instantiate(selectedHalo, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+		selectedHaloClone = Instantiate(selectedHalo, new Vector3(0, 0, 0), Quaternion.identity);
 		selectedHaloClone.transform.parent = transform;
 		selectedHaloClone.transform.localScale = new Vector3(1.5f, 1.5f, 1.5f);
 		selectedHaloClone.GetComponent<SpriteRenderer>().sortingOrder = -1;

@@ -66,8 +66,7 @@ public class ScrollCell : MonoBehaviour, IPointerClickHandler {
 			// The sprite covers the whole downloaded texture, with its pivot at the centre.
 			// Each read of www.texture makes a new texture, so it is read once.
 			Texture2D texture = www.texture;
-			Sprite temp = Sprite.Create(texture, new Rect(0,0, texture.width, texture.height), new Vector2(0.5f, 0.5f) );
-			Icon.sprite = temp;
+			Icon.sprite = Sprite.Create(texture, new Rect(0,0, texture.width, texture.height), new Vector2(0.5f, 0.5f) );
 		} else {
 			Debug.Log("Unable to download image");
 		}

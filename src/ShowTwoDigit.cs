@@ -8,15 +8,15 @@ public class ShowTwoDigit : MonoBehaviour {
 	public SpriteRenderer tensDigit;
 
 	public void ShowNumber(string number) {
-		int res;
-		int res2;
+		int tensValue;
+		int onesValue;
 		// Expects at least two characters, tens then ones, as in "07"; a non-digit shows
 		// digits[0].
-		int.TryParse(number[0].ToString(), out res);
-		int.TryParse(number[1].ToString(), out res2);
+		int.TryParse(number[0].ToString(), out tensValue);
+		int.TryParse(number[1].ToString(), out onesValue);
 
-		onesDigit.sprite = digits[res2];
-		tensDigit.sprite = digits[res];
+		onesDigit.sprite = digits[onesValue];
+		tensDigit.sprite = digits[tensValue];
 	}
 
 }

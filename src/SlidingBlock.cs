@@ -158,11 +158,11 @@ public class SlidingBounds
 	/// </summary>
 	public SlidingBounds(GFRectGrid grid)
 	{
-		Vector3 grid0 = new Vector3(0.5f, 0.5f);
-		Vector3 grid1 = new Vector3(grid.renderTo.x - 0.5f, grid.renderTo.y - 0.5f);
-		maxX = grid.GridToWorld(grid1).x;
-		minX = grid.GridToWorld(grid0).x;
-		maxY = grid.GridToWorld(grid1).y;
-		minY = grid.GridToWorld(grid0).y;
+		Vector3 firstCellCenter = new Vector3(0.5f, 0.5f);
+		Vector3 lastCellCenter = new Vector3(grid.renderTo.x - 0.5f, grid.renderTo.y - 0.5f);
+		maxX = grid.GridToWorld(lastCellCenter).x;
+		minX = grid.GridToWorld(firstCellCenter).x;
+		maxY = grid.GridToWorld(lastCellCenter).y;
+		minY = grid.GridToWorld(firstCellCenter).y;
 	}
 }

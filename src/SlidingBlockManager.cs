@@ -32,8 +32,7 @@ public class SlidingBlockManager : MonoBehaviour
 			if(tn.gameObject.name.Equals("zMultiobject"))
 			{
 				PlayMakerFSM fsm = tn.gameObject.GetComponent<PlayMakerFSM>();
-				Vector3 originalPos = fsm.FsmVariables.GetFsmVector3("originalPosition").Value;
-				tn.localPosition = originalPos;
+				tn.localPosition = fsm.FsmVariables.GetFsmVector3("originalPosition").Value;
 			}
 		}
 		SlidingBlock[] slidingBlocks = gameObject.GetComponentsInChildren<SlidingBlock>();
@@ -82,10 +81,10 @@ public class SlidingBlockManager : MonoBehaviour
 		}
 		Debug.Log("levelmatrix" + Helper.MatrixToString(matrix));
 		// Starts at the grid size, so the first block's free run always wins the Min.
-		int left = 14;
-		int right = 14;
-		int up = 14;
-		int down = 14;
+		int left = kRows;
+		int right = kRows;
+		int up = kColumns;
+		int down = kColumns;
 		foreach(SlidingBlock multi in multiPiece)
 		{
 			Vector3 multipiecePosition = grid.WorldToGrid(multi.transform.position);
@@ -161,9 +160,9 @@ public class SlidingBlockManager : MonoBehaviour
 		//this is the clamp where this single piece can be place in a mutipiece setting
 		Vector3 currentBlockPosition = grid.WorldToGrid(selectedBlock.transform.position);
 		//grid space
-		Vector3 upVector = new Vector3(currentBlockPosition.x + right, 0,0);
+		Vector3 rightVector = new Vector3(currentBlockPosition.x + right, 0,0);
 		Vector3 leftVector = new Vector3(currentBlockPosition.x - left, 0, 0);
-		Debug.Log(" up vector" + upVector + " left vector " + leftVector);
+		Debug.Log(" up vector" + rightVector + " left vector " + leftVector);
 
 		// Bounds are centred on the selected block because the drag drives its position. For
 		// example, a block at x=5 with right=2 and left=1 may move between grid x 4 and 7.

@@ -45,7 +45,7 @@ public class TrainPuzzleController : MonoBehaviour
 	void Start()
 	{
 		GameObject buttonPrefab = (GameObject) Resources.Load("LoadButton");
-		GameObject loadButtonObj = Instantiate(buttonPrefab) as GameObject;
+		GameObject loadButtonObj = Instantiate(buttonPrefab);
 		loadButton = loadButtonObj.GetComponent<BratenorButton>();
 		loadButton.transform.SetParent(transform);
 		loadButton.GetComponent<AspectRatioScaler>().Scale(1f);
@@ -233,7 +233,7 @@ public class TrainPuzzleController : MonoBehaviour
 		}
 
 		GameObject winningTrain = (GameObject) Resources.Load("WinningTrain");
-		GameObject winningTrainObj = Instantiate(winningTrain) as GameObject;
+		GameObject winningTrainObj = Instantiate(winningTrain);
 		winningTrainObj.transform.SetParent(background.transform);
 		AspectRatioScaler winningTrainAspectRatioScaler = winningTrainObj.AddComponent<AspectRatioScaler>();
 		winningTrainAspectRatioScaler.Scale(1f);

@@ -85,13 +85,11 @@ public class TrainPuzzleJSONController : MonoBehaviour {
 
 	public string GetGridStringFromJson()
 	{
-		string jsonString = gridJsonFile.text;
-		return jsonString;
+		return gridJsonFile.text;
 	}
 
 	public string GetTrainsStringFromJson()
 	{
-		string jsonString = trainsJsonFile.text;
-		return jsonString;
+		return trainsJsonFile.text;
 	}
 }

@@ -13,7 +13,7 @@ public class TrainPuzzleLauncher : MonoBehaviour {
 				AspectRatioScaler.scaleUp = true;
 			}
 		}
-		GameObject gameObj = Instantiate(puzzlePrefab) as GameObject;
+		GameObject gameObj = Instantiate(puzzlePrefab);
 		AspectRatioScaler defaultAR = gameObj.AddComponent<AspectRatioScaler>();
 		gameObj.transform.SetParent(transform);
 		defaultAR.Scale(1f);

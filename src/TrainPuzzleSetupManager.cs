@@ -54,7 +54,7 @@ public class TrainPuzzleSetupManager : MonoBehaviour {
 				// (3, 2).
 				Vector3 pos = new Vector3(xPos, yPos, 0);
 				Vector3 scale = new Vector3(tileSize, tileSize, 1);
-				GameObject tileBlockObj = Instantiate(tileBlockPrefab, pos, Quaternion.identity) as GameObject;
+				GameObject tileBlockObj = Instantiate(tileBlockPrefab, pos, Quaternion.identity);
 				grid[row, col] = tileBlockObj.GetComponent<TileBlock>();
 				grid[row, col].Row = row;
 				grid[row, col].Column = col;
@@ -182,7 +182,7 @@ public class TrainPuzzleSetupManager : MonoBehaviour {
 		}
 		
 		GameObject trainPrefab = (GameObject) Resources.Load("Train");
-		GameObject newTrainObj = Instantiate(trainPrefab) as GameObject;
+		GameObject newTrainObj = Instantiate(trainPrefab);
 		newTrainObj.transform.SetParent(boardTrainsParent);
 		// trainList is created lazily here because ClearTrains sets it to null.
 		trainList.Add(newTrainObj.GetComponent<Train>());
@@ -240,7 +240,7 @@ public class TrainPuzzleSetupManager : MonoBehaviour {
 				TileBlockState state = (TileBlockState) gridDataNode[key].AsInt;
 				Vector3 pos = new Vector3(xPos, yPos, -0.5f);
 				Vector3 scale = new Vector3(tileSize, tileSize, 1);
-				GameObject tileBlockObj = Instantiate(tileBlockPrefab) as GameObject;
+				GameObject tileBlockObj = Instantiate(tileBlockPrefab);
 				grid[row, col] = tileBlockObj.GetComponent<TileBlock>();
 				grid[row, col].Row = row;
 				grid[row, col].Column = col;

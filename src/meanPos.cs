@@ -15,6 +15,6 @@ public class meanPos : MonoBehaviour {
 	        posSum += obj.transform.position;
 	    }
         // The objects array must not be empty, since 0/0 yields NaN.
-        transform.position = posSum / (float)objects.Length;
+        transform.position = posSum / objects.Length;
 	}
 }
