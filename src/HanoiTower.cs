@@ -45,8 +45,8 @@ public class HanoiTower : MonoBehaviour {
 	/// </summary>
 	private void MovePieceToTower(HanoiPiece piece) {
 		pieces.Push(piece);
-		int pos = pieces.Count - 1;
-		GameObject slot = slots[pos];
+		int slotIndex = pieces.Count - 1;
+		GameObject slot = slots[slotIndex];
 		piece.transform.position = slot.transform.position;
 
 		// Pops the previous tower, which assumes this plate was its top. EnableTopColliderOnly

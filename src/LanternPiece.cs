@@ -34,9 +34,9 @@ public class LanternPiece : MonoBehaviour {
 
   void TouchOrMouseStart(InputHandler handler)
   {
-    InputHandlerPointer touchMove = (InputHandlerPointer)handler;
+    InputHandlerPointer pointer = (InputHandlerPointer)handler;
     Vector3 pos;
-    pos = Camera.main.ScreenToWorldPoint(touchMove.currentPosition);
+    pos = Camera.main.ScreenToWorldPoint(pointer.currentPosition);
     Vector2 pos2d = new Vector2(pos.x, pos.y);
     // Physics2D.OverlapPoint reports a single collider, so a drag starts only when this piece's
     // collider is the one reported at that point.
@@ -58,9 +58,9 @@ public class LanternPiece : MonoBehaviour {
   void TouchOrMouseChange(InputHandler handler)
   {
     if(isTouched) {
-      InputHandlerPointer touchMove = (InputHandlerPointer)handler;
+      InputHandlerPointer pointer = (InputHandlerPointer)handler;
       Vector3 pos;
-      pos = Camera.main.ScreenToWorldPoint(touchMove.currentPosition);
+      pos = Camera.main.ScreenToWorldPoint(pointer.currentPosition);
       this.gameObject.transform.position = new Vector3(pos.x, pos.y, this.gameObject.transform.position.z);
     }
   }

@@ -158,9 +158,7 @@ public class MarblesBoard : MonoBehaviour {
 		
 		for (int row = 0; row < 7; row++) {
 			for (int column = 0; column < 7; column++) {
-				MarbleCollider tempColl = grid [row, column];
-
-				DestroyImmediate (tempColl.gameObject);
+				DestroyImmediate (grid [row, column].gameObject);
 				grid[row,column] = null;
 					
 			}

@@ -14,7 +14,7 @@ public class MasterMindController: MonoBehaviour {
 	private List<int>  arrayOfIndexesOfUserEnteredPassword= new List<int>();
 	public Sprite[] passwordCharacters= new Sprite[6];
 	public Sprite[] passwordCharactersInRed= new Sprite[6];
-	public MasterMindPassword[] password = new MasterMindPassword[4]; 
+	public MasterMindPassword[] password = new MasterMindPassword[MasterMindUtility.passwordLength]; 
 	public MasterMindOutputBox[] inputBoxes;
 	public bool isTouchAvaible= true;
 	public MasterMindLostScreen lostScreen;

@@ -7,8 +7,8 @@ public class MasterMindOutputBox : MonoBehaviour {
 	/// Number of entered symbols, 0..4. It is also the next slot to fill.
 	/// </summary>
 	public int count;	
-	public SpriteRenderer [] outputOptions = new SpriteRenderer[4];
-	public MasterMindPassword[] EnteredPassword= new MasterMindPassword[4]; // manage masterMind password corresponding to letter in input box
+	public SpriteRenderer [] outputOptions = new SpriteRenderer[MasterMindUtility.passwordLength];
+	public MasterMindPassword[] EnteredPassword= new MasterMindPassword[MasterMindUtility.passwordLength]; // manage masterMind password corresponding to letter in input box
 	public TextMeshPro [] outputResult = new TextMeshPro[3] ;
 	
 	void Start () {

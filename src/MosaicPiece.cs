@@ -21,8 +21,7 @@ public class MosaicPiece : MonoBehaviour {
     void UpdateSlotPosition() {
         // The name's characters at positions 23 and 24 must be the slot digits, like "07" for slot
         // 7.
-        String piecename = this.gameObject.name.Substring(23, 2);
-        slotPosition = int.Parse(piecename);
+        slotPosition = int.Parse(this.gameObject.name.Substring(23, 2));
     }
 
     void OnMouseDown() {

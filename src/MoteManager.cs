@@ -40,8 +40,8 @@ public class MoteManager : MonoBehaviour
     //sends the increment event to the mote text without saving
     public static void AddMotesNoSave(int newMotes)
     {
-        GameObject motes = GameObject.Find("MoteText");
-        PlayMakerFSM fsm = motes.GetComponent<PlayMakerFSM>();
+        GameObject moteText = GameObject.Find("MoteText");
+        PlayMakerFSM fsm = moteText.GetComponent<PlayMakerFSM>();
         Dictionary<string, object> properties = new Dictionary<string, object>();
         properties.Add(string.Empty, newMotes);
         // SetEventProperties.properties is one static slot, so it is filled right before each

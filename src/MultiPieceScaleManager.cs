@@ -47,16 +47,16 @@ public class MultiPieceScaleManager : MonoBehaviour {
     public MultiScaleTarget CheckIfMove(MultiScalePiece piece)
     {
         Vector3 pos = piece.transform.position;
-        Vector2 touchPos = new Vector2(pos.x, pos.y);
-        MultiScaleTarget m = null;
-        if (leftScale.GetComponent<Collider2D>().OverlapPoint(touchPos))
+        Vector2 piecePos2d = new Vector2(pos.x, pos.y);
+        MultiScaleTarget target = null;
+        if (leftScale.GetComponent<Collider2D>().OverlapPoint(piecePos2d))
         {
-            m = leftScale.AddPieceToScale(piece);
+            target = leftScale.AddPieceToScale(piece);
         }
-        else if (rightScale.GetComponent<Collider2D>().OverlapPoint(touchPos))
+        else if (rightScale.GetComponent<Collider2D>().OverlapPoint(piecePos2d))
         {
-            m = rightScale.AddPieceToScale(piece);
+            target = rightScale.AddPieceToScale(piece);
         }
-        return m;
+        return target;
     }
 }

@@ -61,8 +61,8 @@ public class NamePlate : MonoBehaviour
         // No check for inputEvent.eventSubType needed here, as it's already made in the InputHandler
 
         Vector3 mousePos = new Vector3(pointer.currentPosition.x, pointer.currentPosition.y, 0.0f);
-        Vector3 cameraPosition = Camera.main.ScreenToWorldPoint(mousePos);
-        Vector2 worldMousePos = new Vector2(cameraPosition.x, cameraPosition.y);
+        Vector3 worldPoint = Camera.main.ScreenToWorldPoint(mousePos);
+        Vector2 worldMousePos = new Vector2(worldPoint.x, worldPoint.y);
 
         Collider2D hitCollider = GetComponent<Collider2D>();
         // Only the collider OverlapPoint returns starts a drag.
@@ -102,8 +102,8 @@ public class NamePlate : MonoBehaviour
             // The following code is for a conversion from screen to world space, no need to go into detail
             // To just receive a touch position, you can use pointer.currentPosition, no need for a control class here
             Vector2 mousePos = new Vector2(pointer.currentPosition.x, pointer.currentPosition.y);
-            Vector2 cameraPosition = Camera.main.ScreenToWorldPoint(mousePos);
-            this.transform.position = new Vector3(cameraPosition.x, cameraPosition.y, this.transform.position.z);
+            Vector2 worldPoint = Camera.main.ScreenToWorldPoint(mousePos);
+            this.transform.position = new Vector3(worldPoint.x, worldPoint.y, this.transform.position.z);
 
         }
     }

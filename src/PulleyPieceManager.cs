@@ -129,11 +129,11 @@ public class PulleyPieceManager : MonoBehaviour {
 				AddPieceToSelectedPieceConnection (piece);
 
 				List<PulleyPiece> conn = connections [originalPiece.color];
-				string colors = string.Empty;
+				string pieceNames = string.Empty;
 				for (int i = 0; i < conn.Count ; i ++) {
-					colors = colors + " " + conn [i].name;
+					pieceNames = pieceNames + " " + conn [i].name;
 				}
-				Debug.Log("All Connex: " + colors);
+				Debug.Log("All Connex: " + pieceNames);
 			} else if (piece.isSource) {
 				if (piece.color.Equals (originalPiece.color)) {
 					originalPiece.EndTouch ();

@@ -13,8 +13,7 @@ public class RumPiece : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		TextMeshPro t = GetComponentInChildren<TextMeshPro> ();
-		t.text = years.ToString();
+		GetComponentInChildren<TextMeshPro> ().text = years.ToString();
 
 		// The manager must sit on the direct parent.
 		manager = gameObject.transform.parent.GetComponent<RumPuzzleManager> ();
